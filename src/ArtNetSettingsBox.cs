@@ -434,7 +434,7 @@ namespace WindowsFormsApplication1
 				
 				tmpRes = TmpArtNetManager.Open(TmpArtNetManager.AvailableLocalIPs[listBox_Network_Interfaces.SelectedIndex].IPAddress, TmpArtNetManager.AvailableLocalIPs[listBox_Network_Interfaces.SelectedIndex].IPMask);
 				
-				if(tmpRes == TypesOfArtNetManagerOpeningError.NO_PROBLEM)
+				if(tmpRes == TypesOfArtNetManagerOpeningError.NONE)
 				{
 					TmpArtNetManager.SendArtNetPoolRequest();
 					TmpArtNetManager.ArtNetSocket.NewPacket += this.PollReply_Event;

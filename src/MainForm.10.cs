@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Purpl3F0x.Be.Windows.Forms;
 using Be.Windows.Forms;
 using System.IO;
 using System.Xml.Serialization;
@@ -16,7 +15,6 @@ using Be.Windows.Forms;
 using NAudio.Wave;
 using Vlc.DotNet.Core.Interops;
 //...............................................................................
-using HexBox_Controls;
 using ArtNet;
 using ArtNet.Sockets;
 using ArtNet.Packets;

@@ -6,10 +6,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Linq;
-using EDMX.ArtNetRelated;
 
 
-using Window_Events;
 
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using Purpl3F0x.Be.Windows.Forms;
 using Be.Windows.Forms;
 using System.IO;
 using System.Threading;
@@ -22,7 +21,6 @@ using NAudio.Wave;
 using Vlc.DotNet.Core.Interops;
 using Vlc.DotNet.Core.Interops.Signatures;
 //...............................................................................
-using HexBox_Controls;
 using ArtNet;
 using ArtNet.Sockets;
 using ArtNet.Packets;
@@ -480,9 +478,9 @@ namespace WindowsFormsApplication1
                 //................ Video or audio media file ...........
                 VLCTools MyTools = new VLCTools(GetVLCLibDirectory().FullName);
                 string aMsg = "";
-                // The proxy is played when it exists and the setting is not Audio_Only. In every
+                // The proxy is played when it exists and the setting is not None. In every
                 // other case the source file itself is played.
-                if (File.Exists(TmpWinFilePath) && MyProject.VideoProxy_Setting != TypeOfProxyValue.Audio_Only)
+                if (File.Exists(TmpWinFilePath) && MyProject.VideoProxy_Setting != TypeOfProxyValue.None)
                     {
                     // The peak-file duration is passed in so the player uses the same time scale
                     // as the waveform.
@@ -814,7 +812,7 @@ namespace WindowsFormsApplication1
                 {
                     // A successful open sends a poll, then registers the reply handler, so replies
                     // are matched against the chosen MAC.
-                    if (Main_ArtNet_Manager.Open(UI_Setting_ArtNet_LocalIP, UI_Setting_ArtNet_LocalSubnetMask) == Status.Success)
+                    if (Main_ArtNet_Manager.Open(UI_Setting_ArtNet_LocalIP, UI_Setting_ArtNet_LocalSubnetMask) == TypesOfArtNetManagerOpeningError.NONE)
                     {
                         // Send the request
                         Main_ArtNet_Manager.SendArtNetPoolRequest();

@@ -7,7 +7,6 @@ using System.Media;
 using System.ComponentModel;
 using System.Windows.Forms.VisualStyles;
 using System.IO;
-using eDmx.ArtNet;
 using System.Threading;
 using System.Runtime.InteropServices;
 using System.Reflection;
@@ -793,7 +792,7 @@ namespace WindowsFormsApplication1
 
                 OpenProjectFileError lError = OpenProject(MyProject, aProjectPath);
                 // A changed media file still counts as a successful open.
-                if (lError == OpenProjectFileError.NO_ERROR | lError == OpenProjectFileError.MEDIA_FILE_CHANGES)
+                if (lError == OpenProjectFileError.NONE | lError == OpenProjectFileError.MEDIA_FILE_CHANGES)
                 {
                     FullReorderEventsTrack();
                     AddHisto(MyProject, TextStrings.StringUndoRedo01);

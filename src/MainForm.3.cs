@@ -7,7 +7,6 @@ using System.Runtime.InteropServices; // For DLL Import
 using System.ComponentModel; // for Background Worker
 using Microsoft.Win32;
 
-using TrackEventInOut;
 
 using System.Windows.Forms;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 using NAudio.Wave;
-using eDmx.ArtNet;
 using Vlc.DotNet.Forms;
 using Vlc.DotNet.Core;
 using Vlc.DotNet.Core.Interops;

@@ -13,49 +13,6 @@ namespace WindowsFormsApplication1 {
     public partial class MainForm : Form {
         #region Const
 
-        public const string FileProjectVersion01 = "1.01";
-        public const string FileProjectVersion02 = "1.02";
-        public const string FileProjectVersion03 = "1.03";
-        public const string FileProjectVersion04 = "1.04";
-        public const string FileProjectVersion05 = "1.05";
-
-        public const string ProjectFileMarker = "SCP2";
-
-        public const string TmpDurationWaveFileName = "tmp.wav";
-
-        /// <summary>
-        /// Timeline resolution in ms. Event positions are counts of this step.
-        /// </summary>
-        public const int StepDuration = 50;
-        /// <summary>
-        /// 2 h in ms: 2 × 3600 × 1000 = 7200000.
-        /// </summary>
-        public const int MaxDuration  = 2 * 3600 * 1000;
-        /// <summary>
-        /// 1 s. Estimated durations shorter than this are raised to it.
-        /// </summary>
-        public const int MinDuration  = 1 * 1000;
-
-        #endregion
-
-        #region Project management
-
-        private ClassProject MyProject;
-
-        private CtrlMouseWheelPanel ListOfTrackEventsCtrl;
-        private Panel               ListOfTrackHeadersCtrl;
-
-        private LessMouseWheelPanel OutputContactsTrackEventCtrl;
-        private LessMouseWheelPanel SerialTrackEventCtrl;
-
-        private int MaxNumOfStep;
-
-        private Boolean LockHistoOption;
-
-        private ClassProject InitialstateOfTheProject;
-        private String ProjectFilePath;
-
-        private List<ClassHisto> UndoRedoList;
         #endregion
 
         #region Contact Headers Managment methods

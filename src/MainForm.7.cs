@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using eDMX.ArtNet;
 using Be.Windows.Forms;
 using ColorWheel;
 using NAudio.Wave;

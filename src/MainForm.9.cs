@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using System.IO;
 using System.Runtime.InteropServices;
-using eDmx.ArtNet;
 using Vlc.DotNet.Core;
 using Vlc.DotNet.Forms;
 using NAudio.Wave;

@@ -60,16 +60,5 @@ namespace WindowsFormsApplication1
 			base.Dispose(disposing);
 		}
 
-		private ClassProject MyProject;
-
-		private ClassDevice LastSelectedDevice;
-
-		private IContainer components;
-
-		private ToolStripMenuItem realTimeDMXOutputToolStripMenuItem;
-
-		private ToolStripButton toolStripButtonRealTime;
-
-		private ToolStripMenuItem artNetEnabledToolStripMenuItem;
 	}
 }

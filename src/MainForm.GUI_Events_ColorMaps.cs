@@ -2,50 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using DMXDevices;
-using HelpersLibrary;
 
 namespace WindowsFormsApplication1
 {
     public partial class MainForm : System.Windows.Forms.Form
     {
-        public const string ShowControlMarkHeader = "SHC2";
-        public const string CopyEventDataID = "List<ClassEventsSelection>";
-        public const string CopyOnlyOneEventDataID = "ClassEvent";
-
-        private bool Is_Drag_Overed = false;
-        private const int Minimal_Track_Height = 24;
-
-        private HScrollBar hScrollBarEventsTrack;
-        private VScrollBar vScrollBar1;
-        private ShowControlWaveForm MyShowCtrlWaveForm;
-        private ClassProject MyProject = null;
-        private List<EventsTrack> UnSelectedEventsTrackList;
-        private List<EventsTrack> SelectedEventsTrackList;
-        private bool IsCtrlKey = false;
-        private bool IsShiftKey = false;
-        private ClassDevice LastSelectedDevice = null;
-        private ClassDevice LastDroppedDevice = null;
-        public TableLayoutPanel tableLayoutPanelRS232Header;
-        private ContextMenuStrip contextMenuStripEventsTrack;
-        public TableLayoutPanel tableLayoutPanelIOHeader;
-        private CtrlMouseWheelPanel ListOfTrackEventsCtrl;
-        private Panel ListOfTrackHeadersCtrl = null;
-
-        private LessMouseWheelPanel OutputContactsTrackEventCtrl = null;
-        private LessMouseWheelPanel SerialTrackEventCtrl = null;
-
-        private int MaxNumOfStep = 0;
-        private bool LockHistoOption = false;
-
-        private int SelectZoneFirstPos = 0;
-        private Point DragSelection;
-        private EventsTrack BeginSelectedEventsTrack = null;
-        private EventsTrack EndSelectedEventsTrack = null;
-        private int BeginSelectedStep = 0;
-        private int EndSelectedStep = 0;
-
-        private PlaybackVLC MainPlaybackVLC = null;
         
         private void reduceSelectedTrackToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -137,7 +98,9 @@ namespace WindowsFormsApplication1
             FILE_SIZE_ERROR,
             FILE_TYPE_ERROR,
             FILE_READ_ERROR,
-            FILE_VERSION_ERROR
+            FILE_VERSION_ERROR,
+            MEDIA_FILE_CHANGES,
+            MEDIA_FILE_ERROR
         }
 
         /// <summary>

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.Collections.Concurrent;
 
 using System.Net;
-using eDmx.ArtNet;
-using eDmx.ArtNet.Packets;
 
 
 namespace WindowsFormsApplication1

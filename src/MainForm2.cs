@@ -6,12 +6,8 @@ using System.Media;
 using System.Reflection;
 using System.Windows.Forms;
 using NAudio.Wave;
-using WindowsFormsApplication1.WaveFormClass;
 using Be.Windows.Forms;
 using WindowsFormsApplication1;
-using WindowsFormsApplication1.GraphicResources;
-using WindowsFormsApplication1.HexWhiteBoardClass;
-using WindowsFormsApplication1.WhiteBoardClass;
 
 #endregion
 

@@ -67,7 +67,7 @@ namespace WindowsFormsApplication1
             // Setting Checked fires the CheckedChanged handlers only when the value changes. The
             // designer already checks radioButtonUseAudioFile, so the call below covers the
             // unchanged case.
-            if (aOpenMode == OpenMode.e_ProjectDuration)
+            if (aOpenMode == OpenMode.OP_AUDIOFILE)
             {
                 this.radioButtonUseAudioFile.Checked = true;
                 this.radioButtonNoUseAudioFile.Checked = false;
