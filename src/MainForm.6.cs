@@ -79,7 +79,7 @@ namespace WindowsFormsApplication1 {
                         DeSelectAllDMXHeader(NewProject,                               false);
                         DeSelectOutputContactsHeader(NewProject,                       false);
                         DeSelectSerialHeader(NewProject,                               false);
-                        ReduceOrEnlargeAllDMXTracksOfAProject(OldProject,              false, false);
+                        ReduceOrEnlargeAllDMXTracksOfAProject(NewProject,              false, false);
 
                         IsIdenticalToSavedFile = CompareProject(NewProject, OldProject);
 

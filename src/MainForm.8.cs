@@ -252,9 +252,9 @@ namespace WindowsFormsApplication1
                     }
 
 
-                    // Reads keys with suffixes 01 to 05 (i = 3 gives "03"). Entries saved beyond
-                    // 05 are ignored here.
-                    for (int i = 1; i <= 5; i++)
+                    // Reads keys with suffixes 05 down to 01 (i = 3 gives "03"), so that inserting
+                    // each at the front keeps the saved order. Entries saved beyond 05 are ignored.
+                    for (int i = 5; i >= 1; i--)
                     {
                         TmpText = this.FindIniParameterInAText(TextConfig.StringConfigOpenedProject01, // section
                                                                        TextConfig.StringConfigOpenedProject03 + string.Format("{0:D2}", i), // parameter
@@ -534,6 +534,7 @@ namespace WindowsFormsApplication1
 
             cursorTrackingToolStripMenuItem.Checked = UI_Setting_Misc_CursorTracking;
             disableUndoRedoProcessToolStripMenuItem.Checked = UI_Setting_Misc_UndoRedo;
+            LockHistoOption = UI_Setting_Misc_UndoRedo;
 
 
 

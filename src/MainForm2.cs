@@ -230,7 +230,7 @@ namespace WindowsFormsApplication1
                                 {
                                     outputFile.WriteLine((aEventDeviceIndividual as ClassEventDimmer).Value);
                                     //Progress View
-                                    outputFile.WriteLine((aEventDeviceIndividual as ClassEventDimmer).EventProgress);
+                                    outputFile.WriteLine((int)(aEventDeviceIndividual as ClassEventDimmer).EventProgress);
                                 }
                                 if (aEventDeviceIndividual is ClassEventRGB)
                                 {
@@ -238,7 +238,7 @@ namespace WindowsFormsApplication1
                                     outputFile.WriteLine((aEventDeviceIndividual as ClassEventRGB).GValue);
                                     outputFile.WriteLine((aEventDeviceIndividual as ClassEventRGB).BValue);
                                     //Progress View
-                                    outputFile.WriteLine((aEventDeviceIndividual as ClassEventRGB).EventProgress);
+                                    outputFile.WriteLine((int)(aEventDeviceIndividual as ClassEventRGB).EventProgress);
                                 }
                             }
                         }
@@ -474,8 +474,7 @@ namespace WindowsFormsApplication1
 
                             if (IsAllowedVersion(FileProjectVersion04, CurrentVersion, VersionCheck))
                             {
-                                //skip 2 lines
-                                UDLine = FileToCheck.ReadLine();
+                                //skip a line
                                 UDLine = FileToCheck.ReadLine();
                             }
 

@@ -9,8 +9,8 @@ namespace WindowsFormsApplication1
         // Duration of one step in milliseconds
         private const int StepDuration = 50;
 
-        // Limite max value
-        private const int MaxDuration = 144000;
+        // Limite max value in milliseconds (2 hours)
+        private const int MaxDuration = 2 * 3600 * 1000;
 
         // Limite min value
         private const int MinDuration = 1;
@@ -33,9 +33,9 @@ namespace WindowsFormsApplication1
             InitializeComponent();
             SetLanguageToUI();
 
-            if (aDuration <= MaxDuration && aDuration >= 1)
+            if (aDuration <= MaxDuration / StepDuration && aDuration >= 1)
             {
-                // aDuration counts 50 ms steps and must be 1 to MaxDuration. For example, 1234
+                // aDuration counts 50 ms steps and must be 1 to MaxDuration / StepDuration. For example, 1234
                 // steps is 61700 ms, which splits into 0 h, 1 min, 1 s and 700 ms; the top value,
                 // 144000 steps, is 7,200,000 ms.
                 int WorkValue = aDuration * StepDuration;

@@ -277,15 +277,12 @@ namespace WindowsFormsApplication1
                 String AStr = this.Serialize(fLinkedSerialDevice);
                 String BStr = this.Serialize(value);
 
-                // Devices are compared by their serialized contents, not by reference. Assigning a
-                // different instance with identical contents is ignored and the old reference is
-                // kept. Assigning null when already null is also ignored. ClassDeviceSerial and
+                // The new reference is always kept (undo and redo hand in copies); the list is
+                // refreshed only when the serialized contents differ. ClassDeviceSerial and
                 // everything it holds must be serializable by BinaryFormatter, or this throws.
+                fLinkedSerialDevice = value;
                 if (AStr.CompareTo(BStr) != 0)
                 {
-                    // Change new reference if necessary
-                    fLinkedSerialDevice = value;
-
                     // Refresh list of serial commands
                     Refresh_List_Of_Serial_Commands();
 
