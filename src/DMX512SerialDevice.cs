@@ -89,8 +89,16 @@ namespace WindowsFormsApplication1
 
         public bool OpenDMXPort()
         {
-            if (!fMySerialPort.IsOpen)
-                fMySerialPort.Open();
+            // A port that cannot be opened (missing, busy, no access) returns false.
+            try
+            {
+                if (!fMySerialPort.IsOpen)
+                    fMySerialPort.Open();
+            }
+            catch (System.Exception)
+            {
+                return false;
+            }
             if (fMySerialPort.IsOpen) return true;
             else return false;
         }
