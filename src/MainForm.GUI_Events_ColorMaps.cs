@@ -56,7 +56,7 @@ namespace WindowsFormsApplication1
             AffectStateOfInterface();
         }
                 
-        private ClassDevice ReturnDeviceAtChannelX(ClassProject aProject, UInt16 aChannel)
+        internal ClassDevice ReturnDeviceAtChannelX(ClassProject aProject, UInt16 aChannel)
         {
             foreach (ClassDevice lDevice in aProject.DMXDevicesList)
             {

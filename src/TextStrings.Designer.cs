@@ -33,6 +33,12 @@ namespace WindowsFormsApplication1 {
             }
         }
         
+        internal static string StringAboutWindow01 {
+            get {
+                return ResourceManager.GetString("StringAboutWindow01", resourceCulture);
+            }
+        }
+        
         internal static string StringArtNetErrorMsg01 {
             get {
                 return ResourceManager.GetString("StringArtNetErrorMsg01", resourceCulture);
@@ -1008,6 +1014,84 @@ namespace WindowsFormsApplication1 {
         internal static string StringNewProjectName {
             get {
                 return ResourceManager.GetString("StringNewProjectName", resourceCulture);
+            }
+        }
+        
+        internal static string StringPatchWindow01 {
+            get {
+                return ResourceManager.GetString("StringPatchWindow01", resourceCulture);
+            }
+        }
+        
+        internal static string StringPatchWindow02 {
+            get {
+                return ResourceManager.GetString("StringPatchWindow02", resourceCulture);
+            }
+        }
+        
+        internal static string StringPatchWindow03 {
+            get {
+                return ResourceManager.GetString("StringPatchWindow03", resourceCulture);
+            }
+        }
+        
+        internal static string StringPatchWindow04 {
+            get {
+                return ResourceManager.GetString("StringPatchWindow04", resourceCulture);
+            }
+        }
+        
+        internal static string StringPatchWindow05 {
+            get {
+                return ResourceManager.GetString("StringPatchWindow05", resourceCulture);
+            }
+        }
+        
+        internal static string StringPatchWindow06 {
+            get {
+                return ResourceManager.GetString("StringPatchWindow06", resourceCulture);
+            }
+        }
+        
+        internal static string StringPatchWindow07 {
+            get {
+                return ResourceManager.GetString("StringPatchWindow07", resourceCulture);
+            }
+        }
+        
+        internal static string StringPatchWindow08 {
+            get {
+                return ResourceManager.GetString("StringPatchWindow08", resourceCulture);
+            }
+        }
+        
+        internal static string StringPatchWindow09 {
+            get {
+                return ResourceManager.GetString("StringPatchWindow09", resourceCulture);
+            }
+        }
+        
+        internal static string StringPatchWindow10 {
+            get {
+                return ResourceManager.GetString("StringPatchWindow10", resourceCulture);
+            }
+        }
+        
+        internal static string StringPatchWindow11 {
+            get {
+                return ResourceManager.GetString("StringPatchWindow11", resourceCulture);
+            }
+        }
+        
+        internal static string StringPatchWindow12 {
+            get {
+                return ResourceManager.GetString("StringPatchWindow12", resourceCulture);
+            }
+        }
+        
+        internal static string StringPatchWindow13 {
+            get {
+                return ResourceManager.GetString("StringPatchWindow13", resourceCulture);
             }
         }
         
