@@ -536,30 +536,26 @@ namespace WindowsFormsApplication1
                 if (aDevice.SimpleDevicesList[i - 1] is ClassDeviceDimmer)
                 {
                     DimmerControl lDimmerControl = new DimmerControl();
-                    // IndexOfDevice counts down from the list size (first simple device gets
-                    // Count, last gets 1) because each new control is moved to child index 0 and
-                    // docked right, which reverses the visual order.
-                    lDimmerControl.IndexOfDevice = aDevice.SimpleDevicesList.Count - (i - 1);
+                    // 1-based position in SimpleDevicesList; GeneralControl pairs
+                    // SimpleControlsPanel.Controls[i - 1] with it. Docked right in adding order,
+                    // the controls line up left to right in list order.
+                    lDimmerControl.IndexOfDevice = i;
                     lDimmerControl.LinkGeneralControl = lGeneralControl;
                     lDimmerControl.Top = 0;
                     lDimmerControl.Dock = DockStyle.Right;
                     lGeneralControl.SimpleControlsPanel.Controls.Add(lDimmerControl);
-                    // Moving the control to child index 0 makes it the last to be docked, so the
-                    // controls line up left to right in list order.
-                    lGeneralControl.SimpleControlsPanel.Controls.SetChildIndex(lDimmerControl, 0);
                     lGeneralControl.Width = lGeneralControl.Width + lDimmerControl.Width;
                 }
 
                 if (aDevice.SimpleDevicesList[i - 1] is ClassDeviceRGB)
                 {
                     RGBControl lRGBControl = new RGBControl();
-                    lRGBControl.IndexOfDevice = aDevice.SimpleDevicesList.Count - (i - 1);
+                    lRGBControl.IndexOfDevice = i;
                     lRGBControl.LinkGeneralControl = lGeneralControl;
                     lRGBControl.Top = 0;
                     lRGBControl.Dock = DockStyle.Right;
                     lRGBControl.LinkDeviceRGB = (ClassDeviceRGB)aDevice.SimpleDevicesList[i - 1];
                     lGeneralControl.SimpleControlsPanel.Controls.Add(lRGBControl);
-                    lGeneralControl.SimpleControlsPanel.Controls.SetChildIndex(lRGBControl, 0);
                     lGeneralControl.Width = lGeneralControl.Width + lRGBControl.Width;
                     lGeneralControl.SetRGBPresets(lRGBControl, (ClassDeviceRGB)aDevice.SimpleDevicesList[i - 1]);
                 }
@@ -567,12 +563,11 @@ namespace WindowsFormsApplication1
                 if (aDevice.SimpleDevicesList[i - 1] is ClassDeviceRelay)
                 {
                     RelayControl lRelayControl = new RelayControl();
-                    lRelayControl.IndexOfDevice = aDevice.SimpleDevicesList.Count - (i - 1);
+                    lRelayControl.IndexOfDevice = i;
                     lRelayControl.LinkGeneralControl = lGeneralControl;
                     lRelayControl.Top = 0;
                     lRelayControl.Dock = DockStyle.Right;
                     lGeneralControl.SimpleControlsPanel.Controls.Add(lRelayControl);
-                    lGeneralControl.SimpleControlsPanel.Controls.SetChildIndex(lRelayControl, 0);
                     lGeneralControl.Width = lGeneralControl.Width + lRelayControl.Width;
                 }
 
@@ -587,7 +582,6 @@ namespace WindowsFormsApplication1
                     lSerialControl.EditionChanged += new WindowsFormsApplication1.SerialControl.SerialCommandEditionEventHandler(New_Editon_Of_Serial_Command_Is_Done);
                     lSerialControl.CommandIndexReplaced += new WindowsFormsApplication1.SerialControl.SerialCommandIDReplacedEventHandler(Replace_Index_Of_Serial_Command);
                     lGeneralControl.SimpleControlsPanel.Controls.Add(lSerialControl);
-                    lGeneralControl.SimpleControlsPanel.Controls.SetChildIndex(lSerialControl, 0);
                     lGeneralControl.Width = lGeneralControl.Width + lSerialControl.Width;
                 }
             }

@@ -237,6 +237,18 @@ namespace WindowsFormsApplication1 {
             }
         }
         
+        internal static string StringDeviceCtrl01 {
+            get {
+                return ResourceManager.GetString("StringDeviceCtrl01", resourceCulture);
+            }
+        }
+        
+        internal static string StringDeviceCtrl02 {
+            get {
+                return ResourceManager.GetString("StringDeviceCtrl02", resourceCulture);
+            }
+        }
+        
         internal static string StringDeviceName01 {
             get {
                 return ResourceManager.GetString("StringDeviceName01", resourceCulture);
