@@ -484,9 +484,9 @@ namespace WindowsFormsApplication1
 
             // Final display
 
-            this.comboBox_VideoProxy.DataSource = ListOfProxySettings;
             this.comboBox_VideoProxy.DisplayMember = "LongName";
             this.comboBox_VideoProxy.ValueMember = "ShortName";
+            this.comboBox_VideoProxy.DataSource = ListOfProxySettings;
 
             // Index 0 is the default: the highest allowed resolution, or Audio when none is
             // allowed. It stays selected when the stored setting is not in the list, for example

@@ -183,9 +183,27 @@ namespace WindowsFormsApplication1 {
             }
         }
         
+        internal static string StringAudioPlayBackWindow01 {
+            get {
+                return ResourceManager.GetString("StringAudioPlayBackWindow01", resourceCulture);
+            }
+        }
+        
         internal static string StringAudioPlayBackWindow02 {
             get {
                 return ResourceManager.GetString("StringAudioPlayBackWindow02", resourceCulture);
+            }
+        }
+        
+        internal static string StringAudioPlayBackWindow03 {
+            get {
+                return ResourceManager.GetString("StringAudioPlayBackWindow03", resourceCulture);
+            }
+        }
+        
+        internal static string StringAudioPlayBackWindow04 {
+            get {
+                return ResourceManager.GetString("StringAudioPlayBackWindow04", resourceCulture);
             }
         }
         
@@ -294,6 +312,12 @@ namespace WindowsFormsApplication1 {
         internal static string StringFilterSerialCommandFile {
             get {
                 return ResourceManager.GetString("StringFilterSerialCommandFile", resourceCulture);
+            }
+        }
+        
+        internal static string StringGenericProgressWindow01 {
+            get {
+                return ResourceManager.GetString("StringGenericProgressWindow01", resourceCulture);
             }
         }
         
