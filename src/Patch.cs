@@ -40,12 +40,16 @@ namespace WindowsFormsApplication1
             buttonOK.Text = TextStrings.StringPropertiesWindow08;
             buttonCancel.Text = TextStrings.StringPropertiesWindow09;
 
-            // Only the kinds the rest of the program handles: one dimmer, one RGB.
+            // Only the kinds the rest of the program handles: dimmers and RGBs.
             ClassDMXDeviceDescriptor lDimmer = new ClassDMXDeviceDescriptor(TextStrings.StringPatchWindow10);
             lDimmer.SimpleDevices.Add(new ClassDeviceDimmer());
             ClassDMXDeviceDescriptor lRGB = new ClassDMXDeviceDescriptor(TextStrings.StringPatchWindow11);
             lRGB.SimpleDevices.Add(new ClassDeviceRGB());
-            DeviceKinds = new List<ClassDMXDeviceDescriptor> { lDimmer, lRGB };
+            // A device made of several of them: a dimmer then an RGB on the next channels.
+            ClassDMXDeviceDescriptor lDimmerRGB = new ClassDMXDeviceDescriptor(TextStrings.StringPatchWindow14);
+            lDimmerRGB.SimpleDevices.Add(new ClassDeviceDimmer());
+            lDimmerRGB.SimpleDevices.Add(new ClassDeviceRGB());
+            DeviceKinds = new List<ClassDMXDeviceDescriptor> { lDimmer, lRGB, lDimmerRGB };
 
             int lKindIndex = Math.Max(comboBoxKind.SelectedIndex, 0);
             comboBoxKind.Items.Clear();

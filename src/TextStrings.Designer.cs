@@ -1131,6 +1131,12 @@ namespace WindowsFormsApplication1 {
             }
         }
         
+        internal static string StringPatchWindow14 {
+            get {
+                return ResourceManager.GetString("StringPatchWindow14", resourceCulture);
+            }
+        }
+        
         internal static string StringPortCOMErrorMsg01 {
             get {
                 return ResourceManager.GetString("StringPortCOMErrorMsg01", resourceCulture);

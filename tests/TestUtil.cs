@@ -66,10 +66,53 @@ namespace ShowControlEditor.Tests
 
         public static MainForm NewMainForm()
         {
+            AnswerMessageBoxes();
             MainForm form = new MainForm();
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>
+        /// A new project as File > New project makes it once its dialog is done: on the media file,
+        /// or on the duration when mediaPath is null.
+        /// </summary>
+        public static void NewProject(MainForm form, string mediaPath, TimeSpan duration)
+        {
+            SelectAudioDurationBox box = new SelectAudioDurationBox(mediaPath == null ? OpenMode.OP_DURATION : OpenMode.OP_AUDIOFILE,
+                duration, mediaPath ?? string.Empty, MainForm.StepDuration, MainForm.MaxDuration, MainForm.MinDuration,
+                (DirectoryInfo)Call(form, "GetVLCLibDirectory"), TypeOfProxyValue.None);
+            Assert.True((bool)Call(form, "CreateANewProjectOnMediaOrDuration", box));
+            box.Dispose();
+        }
+
+        /// <summary>
+        /// Adds DMX tracks through Edit > Add/Delete DMX tracks: each "name:kind:channel" (kind 0
+        /// dimmer, 1 RGB, 2 dimmer + RGB) is typed into the patch dialog and added, then OK.
+        /// </summary>
+        public static void PatchTracks(MainForm form, params string[] tracks)
+        {
+            Form patch = Get<Form>(form, "MyPatchDMXForm");
+            EventHandler onShown = null;
+            onShown = (s, e) =>
+            {
+                if (!patch.Visible) return;
+                patch.VisibleChanged -= onShown;
+                patch.BeginInvoke((Action)(() =>
+                {
+                    foreach (string track in tracks)
+                    {
+                        string[] part = track.Split(':');
+                        Get<TextBox>(patch, "textBoxName").Text = part[0];
+                        Get<ComboBox>(patch, "comboBoxKind").SelectedIndex = int.Parse(part[1]);
+                        Get<NumericUpDown>(patch, "numericUpDownChannel").Value = int.Parse(part[2]);
+                        Get<Button>(patch, "buttonAdd").PerformClick();
+                    }
+                    Get<Button>(patch, "buttonOK").PerformClick();
+                }));
+            };
+            patch.VisibleChanged += onShown;
+            Call(form, "AddNewDMXdevice3");
         }
 
         public static void Close(Form form)
@@ -86,27 +129,30 @@ namespace ShowControlEditor.Tests
             return path;
         }
 
+        /// <summary>Title and text of each message box that the program showed, closed at once.</summary>
+        public static readonly System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
+        static Timer MessageBoxCloser;
+
         /// <summary>
-        /// Closes each message box that the program opens from now on (Mono's MessageBoxForm) and
-        /// keeps its title and text, so a test can run a path that warns the user.
+        /// From now on each message box that the program opens (Mono's MessageBoxForm) is closed
+        /// as if its window were shut (answer No or Cancel) and kept in Messages.
         /// </summary>
-        public static System.Collections.Generic.List<string> AnswerMessageBoxes()
+        public static void AnswerMessageBoxes()
         {
-            var seen = new System.Collections.Generic.List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            if (MessageBoxCloser != null) return;
+            MessageBoxCloser = new Timer { Interval = 100 };
+            MessageBoxCloser.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (f.GetType().Name == "MessageBoxForm")
                     {
-                        seen.Add(f.Text + "|" + string.Join("|", Get<string>(f, "msgbox_text")));
+                        Messages.Add(f.Text + "|" + Get<string>(f, "msgbox_text"));
                         f.Close();
                     }
                 }
             };
-            timer.Start();
-            return seen;
+            MessageBoxCloser.Start();
         }
 
         /// <summary>Pumps the message loop for a while, so timers and posted calls run.</summary>
