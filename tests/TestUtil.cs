@@ -64,8 +64,16 @@ namespace ShowControlEditor.Tests
             return Get<T>(form, name);
         }
 
-        public static MainForm NewMainForm()
+        /// <summary>The settings file that MainForm reads at start and writes at exit.</summary>
+        public static string SettingsFile
         {
+            get { return Path.Combine(Application.LocalUserAppDataPath + "\\..", Path.GetFileNameWithoutExtension(Application.ExecutablePath)) + ".ini"; }
+        }
+
+        /// <summary>A shown MainForm; it starts from the default settings unless keepSettings.</summary>
+        public static MainForm NewMainForm(bool keepSettings = false)
+        {
+            if (!keepSettings) File.Delete(SettingsFile);
             AnswerMessageBoxes();
             MainForm form = new MainForm();
             form.Show();
