@@ -128,9 +128,8 @@ namespace WindowsFormsApplication1
                             foreach (EventsTrack Track2 in SelectedEventsTrackList)
                             {
                                 // Removes destination events from aRefPos through aRefPos +
-                                // TmpNumberOfStepsSelected inclusive, so the span cleared is one
-                                // step longer than the count pasted.
-                                Track2.LinkDevice.ListOfEvents.RemoveAll(x => x.Position >= (aRefPos) && x.Position <= aRefPos + TmpNumberOfStepsSelected);
+                                // TmpNumberOfStepsSelected - 1, the steps the paste covers.
+                                Track2.LinkDevice.ListOfEvents.RemoveAll(x => x.Position >= (aRefPos) && x.Position < aRefPos + TmpNumberOfStepsSelected);
                             }
 
                             /* on colle les events de la source de la selection */
