@@ -136,16 +136,16 @@ namespace WindowsFormsApplication1 {
         }
 
         /// <summary>
-        /// Acts on the devices linked from the header controls currently shown.
-        /// ForceToAffectTheTrack false changes only the data and leaves the visuals untouched.
+        /// Acts on the DMX devices of aProject. ForceToAffectTheTrack false changes only the data
+        /// and leaves the visuals untouched.
         /// </summary>
         private void ReduceOrEnlargeAllDMXTracksOfAProject(ClassProject aProject, Boolean ForceToAffectTheTrack, Boolean aMinimizeState) {
             if (aProject != null) {
-                foreach (TrackHeader TH in ListOfTrackHeadersCtrl.Controls) {
-                    TH.LinkDMXDevice.Minimize = aMinimizeState;
+                foreach (ClassDevice Dev in aProject.DMXDevicesList) {
+                    Dev.Minimize = aMinimizeState;
 
                     if (ForceToAffectTheTrack) {
-                        AffectVisualOfDMXDeviceTrack(TH.LinkDMXDevice);
+                        AffectVisualOfDMXDeviceTrack(Dev);
                     }
                 }
             }
