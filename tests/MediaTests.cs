@@ -39,12 +39,6 @@ namespace ShowControlEditor.Tests
             TestUtil.Call(form, "playToolStripMenuItem_Click", TestUtil.Item<ToolStripMenuItem>(form, item), EventArgs.Empty);
         }
 
-        static string Text(string name)
-        {
-            return (string)typeof(MainForm).Assembly.GetType("WindowsFormsApplication1.TextStrings").GetProperty(name,
-                System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(null);
-        }
-
         static double Position(MainForm form)
         {
             return TestUtil.Get<double>(form, "GlobalPlaybackPosition");
@@ -109,7 +103,7 @@ namespace ShowControlEditor.Tests
 
             Assert.False((bool)TestUtil.Call(form, "CreateANewProjectOnMediaOrDuration", box));
             TestUtil.Pump(300);
-            Assert.Contains(TestUtil.Messages, m => m.Contains(Text("StringMediaFileErrorMsg01")));
+            Assert.Contains(TestUtil.Messages, m => m.Contains(TestUtil.Text("StringMediaFileErrorMsg01")));
             Assert.Null(TestUtil.Get<ClassProject>(form, "MyProject"));
             Assert.False(File.Exists(Path.ChangeExtension(bad, ".pk2")));
             Assert.False(TestUtil.Item<ToolStripMenuItem>(form, "saveProjectToolStripMenuItem").Enabled);
@@ -148,7 +142,7 @@ namespace ShowControlEditor.Tests
             }
             List<ClassHisto> list = TestUtil.Get<List<ClassHisto>>(form, "UndoRedoList");
             Assert.Equal(histo + 1, list.Count);
-            Assert.Equal(Text("StringUndoRedo14"), list.Last().Name);
+            Assert.Equal(TestUtil.Text("StringUndoRedo14"), list.Last().Name);
             TestUtil.Close(form);
         }
 
@@ -169,7 +163,7 @@ namespace ShowControlEditor.Tests
             box.Dispose();
             TestUtil.Pump(300);
 
-            Assert.Contains(TestUtil.Messages, m => m.Contains(Text("StringMediaFileErrorMsg01")));
+            Assert.Contains(TestUtil.Messages, m => m.Contains(TestUtil.Text("StringMediaFileErrorMsg01")));
             Assert.Equal(string.Empty, project.AudioVideoFileName);
             Assert.Equal(TimeSpan.FromSeconds(10), project.Duration);
             Assert.Equal(200, TestUtil.Get<int>(form, "MaxNumOfStep"));

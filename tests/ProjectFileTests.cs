@@ -32,16 +32,11 @@ namespace ShowControlEditor.Tests
             Directory.Delete(folder, true);
         }
 
-        static ClassProject Project(MainForm form)
-        {
-            return TestUtil.Get<ClassProject>(form, "MyProject");
-        }
-
         /// <summary>Dimmer and RGB tracks, serial commands, then events on every track, added as the track menu adds them.</summary>
         static void Fill(MainForm form)
         {
             TestUtil.PatchTracks(form, "Dim:0:1", "Rgb:1:10");
-            ClassProject p = Project(form);
+            ClassProject p = TestUtil.Project(form);
             ClassDevice dim = p.DMXDevicesList[0], rgb = p.DMXDevicesList[1];
             var serial = (ClassDeviceSerial)p.Serial.SimpleDevicesList[0];
             serial.Commands.Add(new ClassSerialCommand { ID = 3, Command = new List<byte> { 65, 66 }, Comments = "ab", CR = true });
@@ -125,17 +120,6 @@ namespace ShowControlEditor.Tests
             timer.Start();
         }
 
-        /// <summary>Answers the next file dialog of the form (Mono's) with this path.</summary>
-        static void PickFile(MainForm form, string dialogField, string path)
-        {
-            OnDialog("DialogForm", f =>
-            {
-                var dialog = TestUtil.Get<FileDialog>(form, dialogField);
-                TestUtil.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-                TestUtil.Get<Button>(dialog, "openSaveButton").PerformClick();
-            });
-        }
-
         string WriteWav(int seconds)
         {
             string path = Path.Combine(folder, "media.wav");
@@ -162,16 +146,16 @@ namespace ShowControlEditor.Tests
             MainForm form = TestUtil.NewMainForm();
             TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
             Fill(form);
-            string before = Dump(Project(form));
-            ClassProject saved = Project(form);
+            string before = Dump(TestUtil.Project(form));
+            ClassProject saved = TestUtil.Project(form);
             Save(form, path);
             Assert.Single(TestUtil.Get<IList>(form, "UndoRedoList"));
 
             // A dimmer and an RGB event with a linear progression: the file opens again (issue 8 slip 1).
-            PickFile(form, "openFileDialog1", path);
+            TestUtil.AnswerFileDialog(TestUtil.Get<FileDialog>(form, "openFileDialog1"), path);
             TestUtil.Call(form, "openToolStripMenuItem1_Click", null, EventArgs.Empty);
-            Assert.NotSame(saved, Project(form));
-            Assert.Equal(before, Dump(Project(form)));
+            Assert.NotSame(saved, TestUtil.Project(form));
+            Assert.Equal(before, Dump(TestUtil.Project(form)));
             Assert.Equal(200, TestUtil.Get<int>(form, "MaxNumOfStep"));
             Assert.Equal(path, TestUtil.Get<string>(form, "ProjectFilePath"));
             Assert.Empty(TestUtil.Messages);
@@ -185,16 +169,16 @@ namespace ShowControlEditor.Tests
             MainForm form = TestUtil.NewMainForm();
             TestUtil.NewProject(form, wav, TimeSpan.Zero);
             Fill(form);
-            string before = Dump(Project(form));
-            PickFile(form, "saveFileDialog1", path);
+            string before = Dump(TestUtil.Project(form));
+            TestUtil.AnswerFileDialog(TestUtil.Get<FileDialog>(form, "saveFileDialog1"), path);
             TestUtil.Call(form, "saveAsProjectToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal(path, TestUtil.Get<string>(form, "ProjectFilePath"));
             Assert.Equal(new[] { path }, RecentItems(form));
 
             MainForm other = TestUtil.NewMainForm();
             TestUtil.Call(other, "GenericOpenProject", path);
-            Assert.Equal(before, Dump(Project(other)));
-            Assert.Equal(wav, Project(other).AudioVideoFileName);
+            Assert.Equal(before, Dump(TestUtil.Project(other)));
+            Assert.Equal(wav, TestUtil.Project(other).AudioVideoFileName);
             Assert.Equal(100, TestUtil.Get<int>(other, "MaxNumOfStep"));
             TestUtil.Close(other);
             TestUtil.Close(form);
@@ -207,7 +191,7 @@ namespace ShowControlEditor.Tests
             MainForm form = TestUtil.NewMainForm();
             TestUtil.NewProject(form, wav, TimeSpan.Zero);
             Fill(form);
-            string tracks = Tracks(Dump(Project(form)));
+            string tracks = Tracks(Dump(TestUtil.Project(form)));
             Save(form, path);
             // The last event is the serial one at step 60: the whole file is read (issue 8 slip 2).
             Assert.Equal(61, TestUtil.Call(form, "EvaluateProjetSize", path));
@@ -227,9 +211,9 @@ namespace ShowControlEditor.Tests
             TestUtil.Call(form, "GenericOpenProject", path);
             Assert.Equal(TimeSpan.FromMilliseconds(61 * MainForm.StepDuration), offered);
             Assert.Single(TestUtil.Messages);
-            Assert.Equal(tracks, Tracks(Dump(Project(form))));
-            Assert.Equal(TimeSpan.FromMilliseconds(3050), Project(form).Duration);
-            Assert.Equal("", Project(form).AudioVideoFileName);
+            Assert.Equal(tracks, Tracks(Dump(TestUtil.Project(form))));
+            Assert.Equal(TimeSpan.FromMilliseconds(3050), TestUtil.Project(form).Duration);
+            Assert.Equal("", TestUtil.Project(form).AudioVideoFileName);
             Assert.Single(TestUtil.Get<IList>(form, "UndoRedoList"));
             TestUtil.Close(form);
         }
@@ -245,11 +229,11 @@ namespace ShowControlEditor.Tests
             File.WriteAllLines(future, new[] { "SCP21.06" }.Concat(File.ReadAllLines(path).Skip(1)));
 
             TestUtil.Call(form, "GenericOpenProject", Path.Combine(folder, "none.scp"));
-            Assert.NotNull(Project(form));
+            Assert.NotNull(TestUtil.Project(form));
             TestUtil.Call(form, "GenericOpenProject", text);
-            Assert.Null(Project(form));
+            Assert.Null(TestUtil.Project(form));
             TestUtil.Call(form, "GenericOpenProject", future);
-            Assert.Null(Project(form));
+            Assert.Null(TestUtil.Project(form));
             Assert.Equal(2, TestUtil.Messages.Count);
             Assert.Contains("Unknown file format", TestUtil.Messages[0]);
             Assert.Contains("not supported", TestUtil.Messages[1]);
@@ -263,7 +247,7 @@ namespace ShowControlEditor.Tests
             MainForm form = TestUtil.NewMainForm();
             TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
             Fill(form);
-            string before = Dump(Project(form));
+            string before = Dump(TestUtil.Project(form));
             Save(form, first);
             File.Copy(first, mid);
             File.Copy(first, last);
@@ -275,7 +259,7 @@ namespace ShowControlEditor.Tests
 
             form = TestUtil.NewMainForm(keepSettings: true);
             Assert.Equal(last, TestUtil.Get<string>(form, "ProjectFilePath"));
-            Assert.Equal(before, Dump(Project(form)));
+            Assert.Equal(before, Dump(TestUtil.Project(form)));
             Assert.Equal(new[] { last, mid, first }, RecentItems(form));
             TestUtil.Close(form);
         }
@@ -314,12 +298,12 @@ namespace ShowControlEditor.Tests
             // Reducing the tracks is a view change only (issue 8 slip 5), and asking leaves them reduced.
             TestUtil.Call(form, "reduceAllTracksToolStripMenuItem_Click", null, EventArgs.Empty);
             TestUtil.Call(form, "AskToSaveProject");
-            Assert.All(Project(form).DMXDevicesList, d => Assert.True(d.Minimize));
+            Assert.All(TestUtil.Project(form).DMXDevicesList, d => Assert.True(d.Minimize));
             TestUtil.Call(form, "GenericOpenProject", path);
             TestUtil.Call(form, "AskToSaveProject");
             Assert.Empty(TestUtil.Messages);
 
-            TestUtil.Call(form, "AddAndSetNewEvent3", 5, Project(form).DMXDevicesList[0]);
+            TestUtil.Call(form, "AddAndSetNewEvent3", 5, TestUtil.Project(form).DMXDevicesList[0]);
             TestUtil.Call(form, "AddStepHisto", "add");
             TestUtil.Call(form, "AskToSaveProject");
             TestUtil.Close(form);
@@ -333,7 +317,7 @@ namespace ShowControlEditor.Tests
             string path = Path.Combine(folder, "show.scp");
             MainForm form = TestUtil.NewMainForm();
             TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
-            ClassProject p = Project(form);
+            ClassProject p = TestUtil.Project(form);
             bool contacts = p.Output_Contacts_Track_Option, serial = p.Serial_Link_Track_Option;
             OnDialog("ProjectPropertiesBox", f =>
             {
@@ -350,7 +334,7 @@ namespace ShowControlEditor.Tests
             string expected = string.Join("|", "Show", "Target", "Author", "Client", "one/two", !contacts, !serial);
             Func<string> properties = () =>
             {
-                ClassProject q = Project(form);
+                ClassProject q = TestUtil.Project(form);
                 return string.Join("|", q.Name, q.TargetDevice, q.Author, q.Client, q.Comments.Replace("\r\n", "/"),
                     q.Output_Contacts_Track_Option, q.Serial_Link_Track_Option);
             };
@@ -363,9 +347,9 @@ namespace ShowControlEditor.Tests
             Assert.Equal(expected, properties());
 
             Save(form, path);
-            ClassProject saved = Project(form);
+            ClassProject saved = TestUtil.Project(form);
             TestUtil.Call(form, "GenericOpenProject", path);
-            Assert.NotSame(saved, Project(form));
+            Assert.NotSame(saved, TestUtil.Project(form));
             Assert.Equal(expected, properties());
             TestUtil.Close(form);
         }

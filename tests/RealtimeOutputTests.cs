@@ -20,12 +20,6 @@ namespace ShowControlEditor.Tests
     {
         const string NodeMac = "02-00-00-00-00-02";
 
-        static string Text(string name)
-        {
-            Type strings = typeof(MainForm).Assembly.GetType("WindowsFormsApplication1.TextStrings");
-            return (string)strings.GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
-        }
-
         static bool PumpUntil(Func<bool> done, int milliseconds = 2000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
@@ -283,7 +277,7 @@ namespace ShowControlEditor.Tests
                 TestUtil.Messages.Clear();
                 TestUtil.Call(form, "Set_Realtime_DMX_Output_Mode");
                 Assert.False(Item(form, "realTimeDMXOutputToolStripMenuItem").Checked);
-                Assert.Contains(TestUtil.Messages, m => m.EndsWith(Text("StringPortCOMErrorMsg01") + Text("StringPortCOMErrorMsg02")));
+                Assert.Contains(TestUtil.Messages, m => m.EndsWith(TestUtil.Text("StringPortCOMErrorMsg01") + TestUtil.Text("StringPortCOMErrorMsg02")));
 
                 ToolStripItem gone = Item(form, "dMXInterfaceToolStripMenuItem").DropDownItems.Add("/dev/ttyUSB9", null, (s, e) => TestUtil.Call(form, "PortCOM_MouseClick", s, e));
                 gone.PerformClick();
@@ -291,7 +285,7 @@ namespace ShowControlEditor.Tests
                 TestUtil.Call(form, "Set_Realtime_DMX_Output_Mode");
                 Assert.False(Item(form, "realTimeDMXOutputToolStripMenuItem").Checked);
                 Assert.False(Port(form).IsOpen);
-                Assert.Contains(TestUtil.Messages, m => m.EndsWith(Text("StringPortCOMErrorMsg01") + Text("StringPortCOMErrorMsg04")));
+                Assert.Contains(TestUtil.Messages, m => m.EndsWith(TestUtil.Text("StringPortCOMErrorMsg01") + TestUtil.Text("StringPortCOMErrorMsg04")));
             }
             finally
             {
@@ -309,7 +303,7 @@ namespace ShowControlEditor.Tests
                 Func<string, bool> refused = msg =>
                 {
                     TestUtil.Messages.Clear();
-                    return !valid() && TestUtil.Messages.Count == 1 && TestUtil.Messages[0].EndsWith(Text("StringArtNetErrorMsg01") + Text(msg));
+                    return !valid() && TestUtil.Messages.Count == 1 && TestUtil.Messages[0].EndsWith(TestUtil.Text("StringArtNetErrorMsg01") + TestUtil.Text(msg));
                 };
                 Assert.True(refused("StringArtNetErrorMsg02"));
                 ArtNetSettings(form, string.Empty, -1, -1, 1);

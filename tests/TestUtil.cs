@@ -58,6 +58,18 @@ namespace ShowControlEditor.Tests
             Field(target.GetType(), name).SetValue(target, value);
         }
 
+        /// <summary>The project open in the form.</summary>
+        public static ClassProject Project(MainForm form)
+        {
+            return Get<ClassProject>(form, "MyProject");
+        }
+
+        /// <summary>A text of the program's TextStrings, in the current UI language.</summary>
+        public static string Text(string name)
+        {
+            return (string)typeof(MainForm).Assembly.GetType("WindowsFormsApplication1.TextStrings").GetProperty(name, All).GetValue(null);
+        }
+
         /// <summary>A menu item, button or other control of a form, by its field name.</summary>
         public static T Item<T>(object form, string name) where T : class
         {
@@ -161,6 +173,35 @@ namespace ShowControlEditor.Tests
                 }
             };
             MessageBoxCloser.Start();
+        }
+
+        /// <summary>
+        /// Answers the file dialog (Mono's) with this path once it is shown: types the name and
+        /// presses Open/Save until the dialog has closed.
+        /// </summary>
+        public static void AnswerFileDialog(FileDialog dialog, string path)
+        {
+            // Mono's dialog opens on ~/Desktop unless told otherwise, and refuses to go on while
+            // the folder it shows does not exist.
+            dialog.InitialDirectory = Path.GetDirectoryName(path);
+            Timer timer = new Timer { Interval = 100 };
+            DateTime end = DateTime.Now.AddSeconds(20);
+            bool shown = false;
+            timer.Tick += (s, e) =>
+            {
+                Button open = Get<Button>(dialog, "openSaveButton");
+                bool visible = open.FindForm() != null && open.FindForm().Visible;
+                shown |= visible;
+                if ((shown && !visible) || DateTime.Now > end)
+                {
+                    timer.Dispose();
+                    return;
+                }
+                if (!visible) return;
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                open.PerformClick();
+            };
+            timer.Start();
         }
 
         /// <summary>Pumps the message loop for a while, so timers and posted calls run.</summary>

@@ -16,13 +16,11 @@ namespace ShowControlEditor.Tests
             MainForm form = TestUtil.NewMainForm();
             TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
             TestUtil.PatchTracks(form, "Dim:0:1", "Rgb:1:2");
-            List<ClassDevice> devices = Project(form).DMXDevicesList;
+            List<ClassDevice> devices = TestUtil.Project(form).DMXDevicesList;
             dim = devices[0];
             rgb = devices[1];
             return form;
         }
-
-        static ClassProject Project(MainForm form) { return TestUtil.Get<ClassProject>(form, "MyProject"); }
 
         static EventsTrack Track(MainForm form, ClassDevice device) { return (EventsTrack)TestUtil.Call(form, "ReturnEventTrackLinkedToADevice", device); }
 
@@ -122,10 +120,10 @@ namespace ShowControlEditor.Tests
             TrackHeader top = Header(form, dim);
             ClickHeader(form, top, MouseButtons.Left);
             Click(form, "mainUpToolStripMenuItem");
-            Assert.Equal(new[] { dim, rgb }, Project(form).DMXDevicesList);
+            Assert.Equal(new[] { dim, rgb }, TestUtil.Project(form).DMXDevicesList);
 
             Click(form, "mainDownToolStripMenuItem");
-            Assert.Equal(new[] { rgb, dim }, Project(form).DMXDevicesList);
+            Assert.Equal(new[] { rgb, dim }, TestUtil.Project(form).DMXDevicesList);
             Assert.Same(rgb, top.LinkDMXDevice);
             Assert.Equal("Rgb", top.TitleTextBox.Text);
             Assert.Equal(top.Top, Track(form, rgb).Top);
@@ -133,7 +131,7 @@ namespace ShowControlEditor.Tests
 
             ClickHeader(form, Header(form, dim), MouseButtons.Right);
             Click(form, "Header_ToolStripMenuItem_MoveUp");
-            Assert.Equal(new[] { dim, rgb }, Project(form).DMXDevicesList);
+            Assert.Equal(new[] { dim, rgb }, TestUtil.Project(form).DMXDevicesList);
             Assert.Same(dim, top.LinkDMXDevice);
             TestUtil.Close(form);
         }
@@ -167,7 +165,7 @@ namespace ShowControlEditor.Tests
             // The contacts track keeps its size.
             ClickHeader(form, TestUtil.Item<Control>(form, "tableLayoutPanelIOHeader"), MouseButtons.Left);
             Click(form, "reduceSelectedTrackToolStripMenuItem");
-            Assert.False(Project(form).OutputContacts.Minimize);
+            Assert.False(TestUtil.Project(form).OutputContacts.Minimize);
             TestUtil.Close(form);
         }
 
@@ -197,9 +195,9 @@ namespace ShowControlEditor.Tests
             Assert.Same(rgb, TestUtil.Get<ClassDevice>(form, "LastSelectedDevice"));
 
             ClickHeader(form, TestUtil.Item<Control>(form, "pictureBoxRS232Icon"), MouseButtons.Left);
-            Assert.True(Project(form).Serial.Selected);
+            Assert.True(TestUtil.Project(form).Serial.Selected);
             Assert.False(rgb.Selected);
-            Assert.Same(Project(form).Serial, TestUtil.Get<ClassDevice>(form, "LastSelectedDevice"));
+            Assert.Same(TestUtil.Project(form).Serial, TestUtil.Get<ClassDevice>(form, "LastSelectedDevice"));
             TestUtil.Close(form);
         }
 

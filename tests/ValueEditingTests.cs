@@ -18,8 +18,6 @@ namespace ShowControlEditor.Tests
             return form;
         }
 
-        static ClassProject Project(MainForm form) { return TestUtil.Get<ClassProject>(form, "MyProject"); }
-
         static EventsTrack Track(MainForm form, ClassDevice device) { return (EventsTrack)TestUtil.Call(form, "ReturnEventTrackLinkedToADevice", device); }
 
         static T PanelControl<T>(MainForm form) where T : Control
@@ -73,7 +71,7 @@ namespace ShowControlEditor.Tests
         public void DimmerAndRgbControlsWriteTheirOwnDeviceOfTheSelectedEvents()
         {
             MainForm form = Open("Mix:2:1");
-            ClassDevice mix = Project(form).DMXDevicesList[0];
+            ClassDevice mix = TestUtil.Project(form).DMXDevicesList[0];
             AddEvent(form, mix, 4);
             AddEvent(form, mix, 9);
             AddEvent(form, mix, 14);
@@ -111,7 +109,7 @@ namespace ShowControlEditor.Tests
         public void RelayOutputsAndSerialCommandWriteTheSelectedEvents()
         {
             MainForm form = Open();
-            ClassProject project = Project(form);
+            ClassProject project = TestUtil.Project(form);
             AddEvent(form, project.OutputContacts, 3);
             AddEvent(form, project.OutputContacts, 8);
             Select(form, project.OutputContacts, 1, 20);
@@ -140,7 +138,7 @@ namespace ShowControlEditor.Tests
         public void EventsEditionsChangeTheDrawnDeviceOfTheSelectedEventsWithinBounds()
         {
             MainForm form = Open("Mix:2:1");
-            ClassDevice mix = Project(form).DMXDevicesList[0];
+            ClassDevice mix = TestUtil.Project(form).DMXDevicesList[0];
             AddEvent(form, mix, 2);
             AddEvent(form, mix, 6);
             AddEvent(form, mix, 12);
@@ -169,7 +167,7 @@ namespace ShowControlEditor.Tests
             Assert.Equal(1, Dimmer(mix, 0).Value);
 
             // Relay outputs count as one byte: +1 twice turns output 1 off and output 2 on.
-            ClassDevice contacts = Project(form).OutputContacts;
+            ClassDevice contacts = TestUtil.Project(form).OutputContacts;
             AddEvent(form, contacts, 4);
             Menu(form, "valueUpToolStripMenuItem_Click");
             Menu(form, "valueUpToolStripMenuItem_Click");
@@ -182,7 +180,7 @@ namespace ShowControlEditor.Tests
         public void InsertEmptySpaceShiftsTheEventsFromItsPosition()
         {
             MainForm form = Open("A:0:1", "B:0:2");
-            ClassProject project = Project(form);
+            ClassProject project = TestUtil.Project(form);
             ClassDevice a = project.DMXDevicesList[0], b = project.DMXDevicesList[1];
             AddEvent(form, a, 4);
             AddEvent(form, a, 30);
@@ -245,14 +243,14 @@ namespace ShowControlEditor.Tests
             // The option is kept in the settings file that every test reads: start with it off.
             if (TestUtil.Item<ToolStripMenuItem>(form, "disableUndoRedoProcessToolStripMenuItem").Checked)
                 Menu(form, "disableUndoRedoProcessToolStripMenuItem_Click", "disableUndoRedoProcessToolStripMenuItem");
-            AddEvent(form, Project(form).DMXDevicesList[0], 4);
+            AddEvent(form, TestUtil.Project(form).DMXDevicesList[0], 4);
             DimmerControl dimmer = PanelControl<DimmerControl>(form);
             dimmer.trackBar1.Value = 100;
             TestUtil.Call(dimmer.trackBar1, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
             Menu(form, "maxValueToolStripMenuItem_Click");
             AnswerInsertBox(10);
             Menu(form, "fromBeginningToolStripMenuItem_Click", "insertEmptySpaceFromBeginningToolStripMenuItem");
-            Func<ClassEvent> evt = () => Project(form).DMXDevicesList[0].ListOfEvents.Single();
+            Func<ClassEvent> evt = () => TestUtil.Project(form).DMXDevicesList[0].ListOfEvents.Single();
             Assert.Equal(14, evt().Position);
             int entries = Histo(form);
 
@@ -270,7 +268,7 @@ namespace ShowControlEditor.Tests
             Assert.Equal(entries, Histo(form));
 
             // A new edition drops the redo entry left after the current one.
-            Select(form, Project(form).DMXDevicesList[0], 1, 10);
+            Select(form, TestUtil.Project(form).DMXDevicesList[0], 1, 10);
             Menu(form, "valueDownToolStripMenuItem_Click");
             Assert.Equal(entries, Histo(form));
             Menu(form, "RedoStripButton_Click");
@@ -293,7 +291,7 @@ namespace ShowControlEditor.Tests
             Control io = TestUtil.Get<Control>(form, "panelIOTrack"), serial = TestUtil.Get<Control>(form, "panelRS232Track");
             Control both = TestUtil.Get<Control>(form, "panelIOAndRS232Track"), properties = TestUtil.Get<Control>(form, "panelEventProperties");
             ShowControlWaveForm wave = TestUtil.Get<ShowControlWaveForm>(form, "MyShowCtrlWaveForm");
-            EventsTrack dmx = Track(form, Project(form).DMXDevicesList[0]), contacts = Track(form, Project(form).OutputContacts);
+            EventsTrack dmx = Track(form, TestUtil.Project(form).DMXDevicesList[0]), contacts = Track(form, TestUtil.Project(form).OutputContacts);
             Action<string, string, Func<bool>, bool> toggle = (handler, item, shown, checkedShows) =>
             {
                 bool before = shown();
