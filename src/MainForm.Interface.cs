@@ -31,8 +31,6 @@ namespace WindowsFormsApplication1
             ClassDevice lEmptyStepDevice = null;
             int lEmptyStep = 0;
             bool lOneEmptyStepIsSelected = lTrackIsSelected && OnlyOneEmptyStepIsSelected(ref lEmptyStepDevice, ref lEmptyStep) && (lEmptyStep <= MaxNumOfStep);
-            int lCursorStep = ReturnStepPositionOfThePlayback();
-            bool lCursorIsValid = lHasMedia && (lCursorStep > 0) && (lCursorStep <= MaxNumOfStep);
             bool lClipboardHasEvents = lHasMedia && (Clipboard.ContainsData(CopyEventDataID) || Clipboard.ContainsData(CopyOnlyOneEventDataID));
             int lHistoIndex = UndoRedoList.IndexOf(UndoRedoIndex);
 
@@ -59,7 +57,6 @@ namespace WindowsFormsApplication1
             undoToolStripMenuItem.Enabled = toolStripButtonUndo.Enabled = !LockHistoOption && (lHistoIndex > 0);
             redoToolStripMenuItem.Enabled = toolStripButtonRedo.Enabled = !LockHistoOption && (lHistoIndex >= 0) && (lHistoIndex < UndoRedoList.Count - 1);
             newTrackToolStripMenuItem.Enabled = toolStripButtonPath.Enabled = lHasMedia;
-            addEventToolStripMenuItem1.Enabled = toolStripButtonAddEventAtCursor.Enabled = lTrackIsSelected && lCursorIsValid && (ReturnEventAtStepX(lCursorStep - 1, LastSelectedDevice) == null);
             AddEventAtSelectionToolStripMenuItem.Enabled = toolStripButtonAddEventAtSelection.Enabled = lOneEmptyStepIsSelected;
             deleteTrackToolStripMenuItem.Enabled = toolStripButtonDelete.Enabled = lEventIsSelected;
             eventsSelectionsToolStripMenuItem.Enabled = lHasMedia;
@@ -75,7 +72,7 @@ namespace WindowsFormsApplication1
             cutToolStripMenuItem1.Enabled = toolStripButtonCut.Enabled = lAreaIsSelected;
             copyToolStripMenuItem1.Enabled = toolStripButtonCopy.Enabled = lAreaIsSelected;
             pasteToolStripMenuItem1.Enabled = toolStripButtonPaste.Enabled = lClipboardHasEvents && lAreaIsSelected;
-            pasteCursorPosToolStripMenuItem.Enabled = lClipboardHasEvents && lTrackIsSelected && lCursorIsValid;
+            AffectStateOfCursorItems(ReturnStepPositionOfThePlayback(), lClipboardHasEvents);
 
             // Zoom in (Tag False) halves the factor down to MinimalZoomFactor, zoom out doubles it
             // up to MaximalZoomFactor.
@@ -95,7 +92,6 @@ namespace WindowsFormsApplication1
 
             insertEmptySpaceToolStripMenuItem.Enabled = lHasMedia;
             insertEmptySpaceFromBeginningToolStripMenuItem.Enabled = lHasMedia;
-            insertEmptySpaceFromCursorPositionToolStripMenuItem.Enabled = lCursorIsValid;
             insertEmptySpaceFromSelectionToolStripMenuItem.Enabled = lAreaIsSelected;
 
             // Playback needs a loaded media; the position-dependent refinements are made on each
@@ -113,6 +109,20 @@ namespace WindowsFormsApplication1
             // real time preview needs a project, except to switch it off.
             artNetEnabledToolStripMenuItem.Enabled = Check_ArtNet_Settings_Validity(false);
             realTimeDMXOutputToolStripMenuItem.Enabled = toolStripButtonRealTime.Enabled = lHasProject || realTimeDMXOutputToolStripMenuItem.Checked;
+        }
+
+        /// <summary>
+        /// The items acting at the cursor (1-based aCursorStep): add an event, paste, insert an
+        /// empty space. AffectStateOfInterface and each playback tick that moves the cursor set them.
+        /// </summary>
+        private void AffectStateOfCursorItems(int aCursorStep, bool aClipboardHasEvents)
+        {
+            bool lCursorIsValid = (MyProject != null) && (aCursorStep > 0) && (aCursorStep <= MaxNumOfStep);
+            bool lTrackIsSelected = lCursorIsValid && (LastSelectedDevice != null) && TrackIsSelected();
+
+            addEventToolStripMenuItem1.Enabled = toolStripButtonAddEventAtCursor.Enabled = lTrackIsSelected && (ReturnEventAtStepX(aCursorStep - 1, LastSelectedDevice) == null);
+            pasteCursorPosToolStripMenuItem.Enabled = lTrackIsSelected && aClipboardHasEvents;
+            insertEmptySpaceFromCursorPositionToolStripMenuItem.Enabled = lCursorIsValid;
         }
 
         /// <summary>

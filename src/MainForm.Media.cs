@@ -140,9 +140,8 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Runs on each playback tick with the 1-based step under the cursor: enables the items
-        /// acting at the cursor (add an event, paste, insert an empty space) as
-        /// AffectStateOfInterface does. The other states do not change with the cursor, and
+        /// Runs on each playback tick with the 1-based step under the cursor: the items acting at
+        /// the cursor follow it. The other states do not change with the cursor, and
         /// AffectStateOfInterface refreshes these items whenever they do.
         /// </summary>
         private void AffectStateOfInterfaceRegardingPlayerPos(int aStep)
@@ -150,12 +149,7 @@ namespace WindowsFormsApplication1
             if (aStep != LastStepOfInterfaceState)
             {
                 LastStepOfInterfaceState = aStep;
-                bool lCursorIsValid = (MyProject != null) && (aStep > 0) && (aStep <= MaxNumOfStep);
-                bool lTrackIsSelected = lCursorIsValid && (LastSelectedDevice != null) && TrackIsSelected();
-
-                addEventToolStripMenuItem1.Enabled = toolStripButtonAddEventAtCursor.Enabled = lTrackIsSelected && (ReturnEventAtStepX(aStep - 1, LastSelectedDevice) == null);
-                pasteCursorPosToolStripMenuItem.Enabled = lTrackIsSelected && (Clipboard.ContainsData(CopyEventDataID) || Clipboard.ContainsData(CopyOnlyOneEventDataID));
-                insertEmptySpaceFromCursorPositionToolStripMenuItem.Enabled = lCursorIsValid;
+                AffectStateOfCursorItems(aStep, Clipboard.ContainsData(CopyEventDataID) || Clipboard.ContainsData(CopyOnlyOneEventDataID));
             }
         }
 
