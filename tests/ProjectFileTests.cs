@@ -105,21 +105,6 @@ namespace ShowControlEditor.Tests
             TestUtil.Call(form, "saveTheCurrentProject");
         }
 
-        /// <summary>Runs act on the first visible form of that type within 10 s, once, from the message loop (for modal dialogs).</summary>
-        static void OnDialog(string typeName, Action<Form> act)
-        {
-            var timer = new Timer { Interval = 50 };
-            DateTime end = DateTime.Now.AddSeconds(10);
-            timer.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == typeName && x.Visible);
-                if (f == null && DateTime.Now < end) return;
-                timer.Dispose();
-                if (f != null) act(f);
-            };
-            timer.Start();
-        }
-
         string WriteWav(int seconds)
         {
             string path = Path.Combine(folder, "media.wav");
@@ -202,7 +187,7 @@ namespace ShowControlEditor.Tests
             lines[8] = "00:00:00,000";
             File.WriteAllLines(path, lines);
             TimeSpan offered = TimeSpan.Zero;
-            OnDialog("SelectAudioDurationBox", f =>
+            TestUtil.OnDialog("SelectAudioDurationBox", f =>
             {
                 offered = ((SelectAudioDurationBox)f).Duration;
                 ((SelectAudioDurationBox)f).radioButtonNoUseAudioFile.Checked = true;
@@ -319,7 +304,7 @@ namespace ShowControlEditor.Tests
             TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
             ClassProject p = TestUtil.Project(form);
             bool contacts = p.Output_Contacts_Track_Option, serial = p.Serial_Link_Track_Option;
-            OnDialog("ProjectPropertiesBox", f =>
+            TestUtil.OnDialog("ProjectPropertiesBox", f =>
             {
                 TestUtil.Get<TextBox>(f, "textBox_ProjectName").Text = "Show";
                 TestUtil.Get<TextBox>(f, "textBox_DeviceName").Text = "Target";

@@ -175,6 +175,21 @@ namespace ShowControlEditor.Tests
             MessageBoxCloser.Start();
         }
 
+        /// <summary>Runs act on the first visible form of that type within 10 s, once, from the message loop (for modal dialogs).</summary>
+        public static void OnDialog(string typeName, Action<Form> act)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            DateTime end = DateTime.Now.AddSeconds(10);
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == typeName && x.Visible);
+                if (f == null && DateTime.Now < end) return;
+                timer.Dispose();
+                if (f != null) act(f);
+            };
+            timer.Start();
+        }
+
         /// <summary>
         /// Answers the file dialog (Mono's) with this path once it is shown: types the name and
         /// presses Open/Save until the dialog has closed.
