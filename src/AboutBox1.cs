@@ -17,7 +17,7 @@ namespace WindowsFormsApplication1
         private void AboutBox1_Load(object sender, EventArgs e)
         {
             MainForm lMainForm = (MainForm)Owner;
-            this.Text = TextStrings.StringMainMenuHelp02 + " " + lMainForm.AssemblyTitle;
+            this.Text = TextStrings.StringMainMenuHelp02.Replace("&", string.Empty) + " " + lMainForm.AssemblyTitle;
             labelProductName.Text = lMainForm.AssemblyProduct;
             labelVersion.Text = TextStrings.StringAboutWindow01 + " " + lMainForm.AssemblyVersion;
             labelCopyright.Text = lMainForm.AssemblyCopyright;

@@ -116,10 +116,10 @@ namespace WindowsFormsApplication1
             //Close Send thread
             if (fSend_DMXThread != null)
             {
-               // The send loop reads this flag once per frame; the 100 ms wait covers one 50 ms
-               // sleep plus a frame.
+               // The send loop reads this flag once per frame; waiting for the thread to end lets
+               // the frame in progress finish (a BREAK alone can take longer than the frame time).
                fdone = true;
-               System.Threading.Thread.Sleep(100);
+               fSend_DMXThread.Join();
                return true;
             }
             else return false;                        

@@ -682,11 +682,14 @@ namespace WindowsFormsApplication1
         private void artNetEnabledToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem MyMenuItem = (ToolStripMenuItem)sender;
+            // The running output is closed and then reopened on the path that the new state selects.
+            CloseDMXOutput();
             // Toggle the menu state.
             MyMenuItem.Checked = !MyMenuItem.Checked;
 
             // Affect the UI state 
             AffectStateOfInterface();
+            Restore_Realtime_DMX_Output_Mode();
         }
 
         /// <summary>

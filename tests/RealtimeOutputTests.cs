@@ -267,6 +267,66 @@ namespace ShowControlEditor.Tests
             Assert.False(port.IsOpen);
         }
 
+        /// <summary>Waits for a whole frame on ttyS0, then 120 ms more so that the send thread is inside its next BREAK.</summary>
+        static void WaitUntilInsideAFrame(long sent)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(2); Ttys0Sent() - sent < 513 && DateTime.Now < end; ) Thread.Sleep(5);
+            Thread.Sleep(120);
+        }
+
+        [Fact]
+        public void TurningThePreviewOffEndsTheSendThreadBeforeThePortCloses()
+        {
+            MainForm form = TestUtil.NewMainForm();
+            try
+            {
+                TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
+                InterfaceItem(form, "/dev/ttyS0").PerformClick();
+                ToolStripMenuItem preview = Item(form, "realTimeDMXOutputToolStripMenuItem");
+                long sent = Ttys0Sent();
+                preview.PerformClick();
+                WaitUntilInsideAFrame(sent);
+                preview.PerformClick();
+                Assert.False(preview.Checked);
+                Assert.False(TestUtil.Get<Thread>(TestUtil.Get<object>(form, "MyDMXDevice"), "fSend_DMXThread").IsAlive);
+                Assert.False(Port(form).IsOpen);
+            }
+            finally
+            {
+                CloseForm(form);
+            }
+        }
+
+        [Fact]
+        public void EnablingArtNetDuringTheSerialPreviewLeavesNoPortOpen()
+        {
+            MainForm form = TestUtil.NewMainForm();
+            Node node = new Node();
+            try
+            {
+                TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
+                InterfaceItem(form, "/dev/ttyS0").PerformClick();
+                ArtNetSettings(form, NodeMac, 2, 1, 1);
+                TestUtil.Call(form, "AffectStateOfInterface");
+                TestUtil.Call(form, "Initialize_ArtNet_Manager");
+                Assert.True(PumpUntil(() => TestUtil.Get<IPAddress>(TestUtil.Get<object>(form, "Main_ArtNet_Device"), "fIPAddress") != null));
+                ToolStripMenuItem preview = Item(form, "realTimeDMXOutputToolStripMenuItem");
+                preview.PerformClick();
+                Assert.True(Port(form).IsOpen);
+
+                Item(form, "artNetEnabledToolStripMenuItem").PerformClick();
+                Assert.True(Item(form, "artNetEnabledToolStripMenuItem").Checked);
+                preview.PerformClick();
+                Assert.False(preview.Checked);
+                Assert.False(Port(form).IsOpen);
+            }
+            finally
+            {
+                node.Dispose();
+                CloseForm(form);
+            }
+        }
+
         [Fact]
         public void RealtimeOutputStaysOffWhenNoPortCanBeOpened()
         {
