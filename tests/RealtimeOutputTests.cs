@@ -80,6 +80,12 @@ namespace ShowControlEditor.Tests
             return long.Parse(Regex.Match(line, @"tx:(\d+)").Groups[1].Value);
         }
 
+        /// <summary>Waits up to 2 s until ttyS0 has sent a whole frame (start code and 512 levels) since the count given.</summary>
+        static void WaitForAFrame(long sent)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(2); Ttys0Sent() - sent < 513 && DateTime.Now < end; ) Thread.Sleep(20);
+        }
+
         static void ArtNetSettings(MainForm form, string mac, int ioUniverse, int dmxUniverse, ushort channel)
         {
             TestUtil.Set(form, "UI_Setting_ArtNet_NetworkInterfaceID", "lo");
@@ -89,6 +95,15 @@ namespace ShowControlEditor.Tests
             TestUtil.Set(form, "UI_Setting_ArtNet_DeviceIOUniverse", ioUniverse);
             TestUtil.Set(form, "UI_Setting_ArtNet_DeviceDMXUniverse", dmxUniverse);
             TestUtil.Set(form, "UI_Settings_ArtNet_DeviceChannel", channel);
+        }
+
+        /// <summary>Stores the node stand-in (IO universe 2, DMX universe 1) as the settings dialog's OK does, and waits until it is found.</summary>
+        static void ChooseNode(MainForm form, ushort channel)
+        {
+            ArtNetSettings(form, NodeMac, 2, 1, channel);
+            TestUtil.Call(form, "AffectStateOfInterface");
+            TestUtil.Call(form, "Initialize_ArtNet_Manager");
+            Assert.True(PumpUntil(() => TestUtil.Get<IPAddress>(TestUtil.Get<object>(form, "Main_ArtNet_Device"), "fIPAddress") != null), "found");
         }
 
         /// <summary>Frees port 6454 and leaves no DMX interface nor Art-Net in the saved settings, then closes the form.</summary>
@@ -249,7 +264,7 @@ namespace ShowControlEditor.Tests
                 Assert.True(port.IsOpen);
                 Assert.Equal("/dev/ttyS0", port.PortName);
                 Assert.Equal(new object[] { 250000, 8, Parity.None, StopBits.Two }, new object[] { port.BaudRate, port.DataBits, port.Parity, port.StopBits });
-                for (DateTime end = DateTime.Now.AddSeconds(2); Ttys0Sent() - sent < 513 && DateTime.Now < end; ) Thread.Sleep(20);
+                WaitForAFrame(sent);
                 Assert.True(Ttys0Sent() - sent >= 513, "bytes sent: " + (Ttys0Sent() - sent));
 
                 TestUtil.Call(form, "Set_Realtime_DMX_Output_Mode");
@@ -267,13 +282,6 @@ namespace ShowControlEditor.Tests
             Assert.False(port.IsOpen);
         }
 
-        /// <summary>Waits for a whole frame on ttyS0, then 120 ms more so that the send thread is inside its next BREAK.</summary>
-        static void WaitUntilInsideAFrame(long sent)
-        {
-            for (DateTime end = DateTime.Now.AddSeconds(2); Ttys0Sent() - sent < 513 && DateTime.Now < end; ) Thread.Sleep(5);
-            Thread.Sleep(120);
-        }
-
         [Fact]
         public void TurningThePreviewOffEndsTheSendThreadBeforeThePortCloses()
         {
@@ -285,7 +293,9 @@ namespace ShowControlEditor.Tests
                 ToolStripMenuItem preview = Item(form, "realTimeDMXOutputToolStripMenuItem");
                 long sent = Ttys0Sent();
                 preview.PerformClick();
-                WaitUntilInsideAFrame(sent);
+                WaitForAFrame(sent);
+                // The send thread is now inside its next BREAK.
+                Thread.Sleep(120);
                 preview.PerformClick();
                 Assert.False(preview.Checked);
                 Assert.False(TestUtil.Get<Thread>(TestUtil.Get<object>(form, "MyDMXDevice"), "fSend_DMXThread").IsAlive);
@@ -306,10 +316,7 @@ namespace ShowControlEditor.Tests
             {
                 TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
                 InterfaceItem(form, "/dev/ttyS0").PerformClick();
-                ArtNetSettings(form, NodeMac, 2, 1, 1);
-                TestUtil.Call(form, "AffectStateOfInterface");
-                TestUtil.Call(form, "Initialize_ArtNet_Manager");
-                Assert.True(PumpUntil(() => TestUtil.Get<IPAddress>(TestUtil.Get<object>(form, "Main_ArtNet_Device"), "fIPAddress") != null));
+                ChooseNode(form, 1);
                 ToolStripMenuItem preview = Item(form, "realTimeDMXOutputToolStripMenuItem");
                 preview.PerformClick();
                 Assert.True(Port(form).IsOpen);
@@ -427,9 +434,7 @@ namespace ShowControlEditor.Tests
                 relay.SetOutputsState(1, true);
                 relay.SetOutputsState(3, true);
                 ((ClassEventSerial)AddEvent(form, project.Serial, 15)[0]).ID = 7;
-                ArtNetSettings(form, NodeMac, 2, 1, 20);
-                TestUtil.Call(form, "Initialize_ArtNet_Manager");
-                Assert.True(PumpUntil(() => TestUtil.Get<IPAddress>(TestUtil.Get<object>(form, "Main_ArtNet_Device"), "fIPAddress") != null), "found");
+                ChooseNode(form, 20);
                 ToolStripMenuItem enabled = Item(form, "artNetEnabledToolStripMenuItem");
                 TestUtil.Call(form, "artNetEnabledToolStripMenuItem_Click", enabled, EventArgs.Empty);
                 Assert.True(enabled.Checked, "checked"); Assert.True(enabled.Enabled, "enabled");
