@@ -257,22 +257,25 @@ namespace ShowControlEditor.Tests
             {
                 TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
                 InterfaceItem(form, "/dev/ttyS0").PerformClick();
+                ToolStripMenuItem preview = Item(form, "realTimeDMXOutputToolStripMenuItem");
                 long sent = Ttys0Sent();
-                TestUtil.Call(form, "Set_Realtime_DMX_Output_Mode");
+                preview.PerformClick();
                 port = Port(form);
-                Assert.True(Item(form, "realTimeDMXOutputToolStripMenuItem").Checked);
+                Assert.True(preview.Checked);
                 Assert.True(port.IsOpen);
                 Assert.Equal("/dev/ttyS0", port.PortName);
                 Assert.Equal(new object[] { 250000, 8, Parity.None, StopBits.Two }, new object[] { port.BaudRate, port.DataBits, port.Parity, port.StopBits });
                 WaitForAFrame(sent);
                 Assert.True(Ttys0Sent() - sent >= 513, "bytes sent: " + (Ttys0Sent() - sent));
 
-                TestUtil.Call(form, "Set_Realtime_DMX_Output_Mode");
-                Assert.False(Item(form, "realTimeDMXOutputToolStripMenuItem").Checked);
+                // The send thread is now inside its next BREAK: turning the preview off ends it before the port closes.
+                Thread.Sleep(120);
+                preview.PerformClick();
+                Assert.False(preview.Checked);
                 Assert.False(port.IsOpen);
                 Assert.False(TestUtil.Get<Thread>(TestUtil.Get<object>(form, "MyDMXDevice"), "fSend_DMXThread").IsAlive);
 
-                TestUtil.Call(form, "Set_Realtime_DMX_Output_Mode");
+                preview.PerformClick();
                 Assert.True(port.IsOpen);
             }
             finally
@@ -280,31 +283,6 @@ namespace ShowControlEditor.Tests
                 CloseForm(form);
             }
             Assert.False(port.IsOpen);
-        }
-
-        [Fact]
-        public void TurningThePreviewOffEndsTheSendThreadBeforeThePortCloses()
-        {
-            MainForm form = TestUtil.NewMainForm();
-            try
-            {
-                TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
-                InterfaceItem(form, "/dev/ttyS0").PerformClick();
-                ToolStripMenuItem preview = Item(form, "realTimeDMXOutputToolStripMenuItem");
-                long sent = Ttys0Sent();
-                preview.PerformClick();
-                WaitForAFrame(sent);
-                // The send thread is now inside its next BREAK.
-                Thread.Sleep(120);
-                preview.PerformClick();
-                Assert.False(preview.Checked);
-                Assert.False(TestUtil.Get<Thread>(TestUtil.Get<object>(form, "MyDMXDevice"), "fSend_DMXThread").IsAlive);
-                Assert.False(Port(form).IsOpen);
-            }
-            finally
-            {
-                CloseForm(form);
-            }
         }
 
         [Fact]
