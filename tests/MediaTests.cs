@@ -188,7 +188,8 @@ namespace ShowControlEditor.Tests
             Assert.InRange(paused, 0.2, 1.5);
             TestUtil.Pump(300);
             Assert.Equal(paused, Position(form), 2);
-            Assert.Equal(paused, player.Position_B, 2);
+            // The form's position is the player's, cut to whole milliseconds.
+            Assert.Equal(paused, player.Position_B, 0.001);
             Assert.StartsWith("(" + ((int)(paused * 20) + 1) + "/60)", TestUtil.Item<Label>(form, "labelPlayerStep").Text);
 
             Menu(form, "endToolStripMenuItem");
