@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using LibVLCSharp.Shared;
 using NAudio.Wave;
-using Vlc.DotNet.Forms;
 
 namespace WindowsFormsApplication1
 {
@@ -113,9 +112,7 @@ namespace WindowsFormsApplication1
         {
             try
             {
-                // On Windows libvlc is shipped in the given folder; elsewhere, or without that
-                // folder, the system's libvlc is used, as in VlcControl.
-                Core.Initialize((VlcControl.IsWindows && fVlcLibDirectory.Exists) ? fVlcLibDirectory.FullName : null);
+                VLCTools.InitializeLibVlc(fVlcLibDirectory.FullName);
                 using (LibVLC lLibVLC = new LibVLC())
                 {
                     File.Delete(fTmpWavePath);

@@ -31,7 +31,7 @@ namespace WindowsFormsApplication1
             ClassDevice lEmptyStepDevice = null;
             int lEmptyStep = 0;
             bool lOneEmptyStepIsSelected = lTrackIsSelected && OnlyOneEmptyStepIsSelected(ref lEmptyStepDevice, ref lEmptyStep) && (lEmptyStep <= MaxNumOfStep);
-            bool lClipboardHasEvents = lHasMedia && (Clipboard.ContainsData(CopyEventDataID) || Clipboard.ContainsData(CopyOnlyOneEventDataID));
+            bool lClipboardHasEvents = lHasMedia && ClipboardHasEvents();
             int lHistoIndex = UndoRedoList.IndexOf(UndoRedoIndex);
 
             // File
@@ -112,6 +112,14 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
+        /// True when the clipboard holds events copied from a selection zone or a single event.
+        /// </summary>
+        private bool ClipboardHasEvents()
+        {
+            return Clipboard.ContainsData(CopyEventDataID) || Clipboard.ContainsData(CopyOnlyOneEventDataID);
+        }
+
+        /// <summary>
         /// The items acting at the cursor (1-based aCursorStep): add an event, paste, insert an
         /// empty space. AffectStateOfInterface and each playback tick that moves the cursor set them.
         /// </summary>
@@ -148,7 +156,7 @@ namespace WindowsFormsApplication1
             int lNumberOfStep = 0;
             bool lAreaIsSelected = AreaIsSelected(ref lFirstStep, ref lNumberOfStep);
             bool lEventIsSelected = EventIsSelected();
-            bool lClipboardHasEvents = (MyProject != null) && (Clipboard.ContainsData(CopyEventDataID) || Clipboard.ContainsData(CopyOnlyOneEventDataID));
+            bool lClipboardHasEvents = (MyProject != null) && ClipboardHasEvents();
             int lCursorStep = ReturnStepPositionOfThePlayback();
 
             // Items acting on the clicked track or step are shown only over a track.

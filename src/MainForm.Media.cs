@@ -149,7 +149,7 @@ namespace WindowsFormsApplication1
             if (aStep != LastStepOfInterfaceState)
             {
                 LastStepOfInterfaceState = aStep;
-                AffectStateOfCursorItems(aStep, Clipboard.ContainsData(CopyEventDataID) || Clipboard.ContainsData(CopyOnlyOneEventDataID));
+                AffectStateOfCursorItems(aStep, ClipboardHasEvents());
             }
         }
 

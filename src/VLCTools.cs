@@ -25,18 +25,23 @@ namespace WindowsFormsApplication1
         public uint GetAudioChannels { get; private set; }
         public uint GetAudioSampleRate { get; private set; }
 
+        public VLCTools(string aVlcLibDirectory)
+        {
+            InitializeLibVlc(aVlcLibDirectory);
+            State = TypesOfVLCToolsStates.STOPPED;
+            ClearInfo();
+        }
+
         /// <summary>
         /// aVlcLibDirectory holds libvlc on Windows; when it does not exist, or off Windows, the
         /// system's libvlc is used.
         /// </summary>
-        public VLCTools(string aVlcLibDirectory)
+        public static void InitializeLibVlc(string aVlcLibDirectory)
         {
             if (VlcControl.IsWindows && Directory.Exists(aVlcLibDirectory))
                 Core.Initialize(aVlcLibDirectory);
             else
                 Core.Initialize();
-            State = TypesOfVLCToolsStates.STOPPED;
-            ClearInfo();
         }
 
         /// <summary>
