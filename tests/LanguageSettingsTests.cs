@@ -92,7 +92,7 @@ namespace ShowControlEditor.Tests
                 string[] files = new[] { "a", "b", "c" }.Select(n => Path.Combine(folder, n + ".sce")).ToArray();
                 MainForm form = TestUtil.NewMainForm();
                 TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
-                foreach (string file in files) TestUtil.Call(form, "SaveProject", TestUtil.Get<ClassProject>(form, "MyProject"), file);
+                foreach (string file in files) TestUtil.Call(form, "SaveProject", TestUtil.Project(form), file);
                 foreach (string file in files) TestUtil.Call(form, "GenericOpenProject", file);
                 Click(form, "iOTrackToolStripMenuItem_Click", "iOTrackToolStripMenuItem");
                 Click(form, "iOTrackToolStripMenuItem_Click", "SerialLinkTrackToolStripMenuItem");
@@ -111,7 +111,7 @@ namespace ShowControlEditor.Tests
                 Assert.Equal(options, Options(again));
                 Assert.Equal("&Fichier", FileMenuText(again));
                 Assert.Equal(files[2], TestUtil.Get<string>(again, "ProjectFilePath"));
-                Assert.NotNull(TestUtil.Get<ClassProject>(again, "MyProject"));
+                Assert.NotNull(TestUtil.Project(again));
                 // Undo/Redo disabled: reopening the last project records no history.
                 Assert.Empty(TestUtil.Get<List<ClassHisto>>(again, "UndoRedoList"));
                 TestUtil.Close(again);
@@ -131,7 +131,7 @@ namespace ShowControlEditor.Tests
 
                 TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
                 string file = Path.Combine(folder, "a.sce");
-                TestUtil.Call(form, "SaveProject", TestUtil.Get<ClassProject>(form, "MyProject"), file);
+                TestUtil.Call(form, "SaveProject", TestUtil.Project(form), file);
                 TestUtil.Call(form, "GenericOpenProject", file);
                 Click(form, "iOTrackToolStripMenuItem_Click", "iOTrackToolStripMenuItem");
                 Click(form, "tracksPropertiesToolStripMenuItem_Click", "tracksPropertiesToolStripMenuItem");

@@ -59,7 +59,7 @@ namespace ShowControlEditor.Tests
             Assert.InRange(peak[34 + 2 * 10], 120, 130);
             Assert.InRange(peak[34 + 2 * 10 + 1], 58, 66);
 
-            ClassProject project = TestUtil.Get<ClassProject>(form, "MyProject");
+            ClassProject project = TestUtil.Project(form);
             Assert.Equal(wav, project.AudioVideoFileName);
             Assert.Equal(TimeSpan.FromMilliseconds(2520), TestUtil.Get<TimeSpan>(form, "FilePeak_Duration"));
             Assert.Equal(50, TestUtil.Get<int>(form, "MaxNumOfStep"));
@@ -80,7 +80,7 @@ namespace ShowControlEditor.Tests
             MainForm form = TestUtil.NewMainForm();
             TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
 
-            ClassProject project = TestUtil.Get<ClassProject>(form, "MyProject");
+            ClassProject project = TestUtil.Project(form);
             Assert.Equal(string.Empty, project.AudioVideoFileName);
             Assert.Equal(TimeSpan.FromSeconds(10), project.Duration);
             Assert.Equal(TimeSpan.FromSeconds(10), TestUtil.Get<TimeSpan>(form, "FilePeak_Duration"));
@@ -104,7 +104,7 @@ namespace ShowControlEditor.Tests
             Assert.False((bool)TestUtil.Call(form, "CreateANewProjectOnMediaOrDuration", box));
             TestUtil.Pump(300);
             Assert.Contains(TestUtil.Messages, m => m.Contains(TestUtil.Text("StringMediaFileErrorMsg01")));
-            Assert.Null(TestUtil.Get<ClassProject>(form, "MyProject"));
+            Assert.Null(TestUtil.Project(form));
             Assert.False(File.Exists(Path.ChangeExtension(bad, ".pk2")));
             Assert.False(TestUtil.Item<ToolStripMenuItem>(form, "saveProjectToolStripMenuItem").Enabled);
             box.Dispose();
@@ -119,7 +119,7 @@ namespace ShowControlEditor.Tests
             MainForm form = TestUtil.NewMainForm();
             TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
             TestUtil.PatchTracks(form, "Dim:0:1");
-            ClassProject project = TestUtil.Get<ClassProject>(form, "MyProject");
+            ClassProject project = TestUtil.Project(form);
             foreach (ClassDevice device in new[] { project.DMXDevicesList[0], project.OutputContacts, project.Serial })
             {
                 foreach (int pos in new[] { 10, 59, 60, 199 })
@@ -153,7 +153,7 @@ namespace ShowControlEditor.Tests
             File.WriteAllText(bad, "not a sound\n");
             MainForm form = TestUtil.NewMainForm();
             TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
-            ClassProject project = TestUtil.Get<ClassProject>(form, "MyProject");
+            ClassProject project = TestUtil.Project(form);
             Assert.NotNull(TestUtil.Call(form, "AddNewEvent3", 150, project.OutputContacts));
             int histo = TestUtil.Get<List<ClassHisto>>(form, "UndoRedoList").Count;
             TestUtil.Messages.Clear();

@@ -26,7 +26,7 @@ namespace ShowControlEditor.Tests
 
         static List<ClassDevice> Tracks(MainForm form)
         {
-            return TestUtil.Get<ClassProject>(form, "MyProject").DMXDevicesList;
+            return TestUtil.Project(form).DMXDevicesList;
         }
 
         static List<TrackHeader> Headers(MainForm form)
@@ -131,7 +131,7 @@ namespace ShowControlEditor.Tests
                 });
                 Assert.Equal(new[] { "Front", "C" }, Tracks(form).Select(d => d.DeviceName));
                 Assert.Equal(2, Headers(form).Count);
-                Assert.Null(TestUtil.Call(form, "ReturnDeviceAtChannelX", TestUtil.Get<ClassProject>(form, "MyProject"), (ushort)3));
+                Assert.Null(TestUtil.Call(form, "ReturnDeviceAtChannelX", TestUtil.Project(form), (ushort)3));
 
                 int histo = TestUtil.Get<System.Collections.IList>(form, "UndoRedoList").Count;
                 int rows = -1;

@@ -33,7 +33,7 @@ namespace ShowControlEditor.Tests
         {
             TestUtil.NewProject(form, null, TimeSpan.FromSeconds(10));
             TestUtil.PatchTracks(form, "Dim:0:1", "Rgb:1:10");
-            ClassProject project = TestUtil.Get<ClassProject>(form, "MyProject");
+            ClassProject project = TestUtil.Project(form);
             ClassDevice dimmer = project.DMXDevicesList[0], rgb = project.DMXDevicesList[1];
             ((ClassEventDimmer)AddEvent(form, dimmer, 10)[0]).Value = 100;
             ClassEventDimmer dimmerEnd = (ClassEventDimmer)AddEvent(form, dimmer, 20)[0];

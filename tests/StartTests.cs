@@ -10,7 +10,7 @@ namespace ShowControlEditor.Tests
         public void MainWindowOpensWithNoProject()
         {
             MainForm form = TestUtil.NewMainForm();
-            Assert.Null(TestUtil.Get<ClassProject>(form, "MyProject"));
+            Assert.Null(TestUtil.Project(form));
             Assert.False(TestUtil.Item<ToolStripMenuItem>(form, "saveProjectToolStripMenuItem").Enabled);
             TestUtil.Close(form);
         }
