@@ -218,10 +218,10 @@ namespace WindowsFormsApplication1
 			comboBox_DMX_Tracks.DisplayMember = "Name";
 			
 			tableLayoutPanel_ArtNet_Routing.Enabled = false;
-			Refresh_Ethernet_Interface_List();
 			
 			// Captured on the thread building the form; PollReply_Event posts through it.
 			myContext = System.Threading.SynchronizationContext.Current;
+			Refresh_Ethernet_Interface_List();
 		}
 		
 		private string GetAssemblyFullName()
@@ -722,7 +722,7 @@ namespace WindowsFormsApplication1
 			if(TmpArtNetManager != null)
 			{
 				this.Text = this.Text + "-2";
-				if(TmpArtNetManager.IsOpened)
+				if(TmpArtNetManager.IsOpened && (listBox_ArtNet_Devices.SelectedIndex >= 0))
 				{
 					this.Text = this.Text + "-3(" + fArtNet_Device_Universe_IO.ToString() + " | " + fArtNet_Device_Universe_DMX.ToString() + ")";
 					byte[] tmpDMX = new byte[512];
