@@ -84,20 +84,33 @@ namespace WindowsFormsApplication1
 		{
 			fProgressStep = 0;
 			
-			FileStream WavFileStream = File.Create(fFileName);
+			FileStream WavFileStream = null;
 			
-			WavFileStream.Write(fWavHeader, 0, fWavHeader.Length);
-			
-			// Starts at 1 so exactly fTotalStepWavData blocks are written, matching the sizes
-			// already stored in the header.
-			for(int Index=1; Index<=fTotalStepWavData; Index++)
+			try
 			{
-				WavFileStream.Write(fStepBlocWavData, 0, fStepBlocWavData.Length);
+				WavFileStream = File.Create(fFileName);
 				
-				fProgressStep ++;
+				WavFileStream.Write(fWavHeader, 0, fWavHeader.Length);
+				
+				// Starts at 1 so exactly fTotalStepWavData blocks are written, matching the sizes
+				// already stored in the header.
+				for(int Index=1; Index<=fTotalStepWavData; Index++)
+				{
+					WavFileStream.Write(fStepBlocWavData, 0, fStepBlocWavData.Length);
+					
+					fProgressStep ++;
+				}
 			}
-			
-			WavFileStream.Close();
+			catch(Exception)
+			{
+			}
+			finally
+			{
+				if(WavFileStream != null)
+				{
+					WavFileStream.Close();
+				}
+			}
 		}
 		
 		public void StartProcess()

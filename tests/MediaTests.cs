@@ -90,6 +90,14 @@ namespace ShowControlEditor.Tests
             Assert.All(peak.Skip(34), b => Assert.Equal(0, b));
             Assert.Equal("00:00:10,000", TestUtil.Item<Label>(form, "labelPlayerDuration").Text);
             TestUtil.Close(form);
+
+            // Closing the progress before the silence is written releases the file for the next one.
+            string silence = Path.Combine(TestUtil.TempFolder(), "silence.wav");
+            TestUtil.OnDialog("GenericProgress", f => f.Close());
+            new GenericProgress(silence, TimeSpan.FromHours(1)).ShowDialog();
+            TestUtil.Pump(500);
+            File.Open(silence, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+            File.Delete(silence);
         }
 
         [Fact]
