@@ -140,6 +140,7 @@ namespace WindowsFormsApplication1
                 // A break resets the receivers before each frame; toggling BreakState marks the
                 // start of a DMX packet.
                 fMySerialPort.BreakState = true;
+                System.Threading.Thread.Sleep(1);
                 fMySerialPort.BreakState = false;
                 // The start code byte must precede the slot data, with zero meaning ordinary
                 // dimmer levels.
