@@ -26,11 +26,11 @@ namespace WindowsFormsApplication1
                 foreach (ClassEvent ce in aDevice.ListOfEvents)
                 {
                     // Select zone steps are 1-based while event positions are 0-based, hence the
-                    // +1 on the left side only. With SelectZoneFirstStep = 3 and
+                    // +1 on both sides. With SelectZoneFirstStep = 3 and
                     // SelectZoneNumberOfStep = 2, positions 2 and 3 are selected (steps 3 and 4).
                     // Every event outside the zone is explicitly deselected, so the flags always
                     // mirror the zone.
-                    if ((ce.Position + 1 >= aDevice.SelectZoneFirstStep) && ce.Position < (aDevice.SelectZoneFirstStep + aDevice.SelectZoneNumberOfStep))
+                    if ((ce.Position + 1 >= aDevice.SelectZoneFirstStep) && ce.Position + 1 < (aDevice.SelectZoneFirstStep + aDevice.SelectZoneNumberOfStep))
                     {
                         ce.Selected = true;
                     }
