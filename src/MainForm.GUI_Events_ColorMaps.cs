@@ -113,7 +113,7 @@ namespace WindowsFormsApplication1
         {
             string DataString = "";
             byte[] ArrayByte;
-            using (System.IO.FileStream lFileStr = System.IO.File.Open(aFileName, System.IO.FileMode.Open))
+            using (System.IO.FileStream lFileStr = System.IO.File.Open(aFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
             {
                 // Files shorter than the header are rejected before anything is read, so the fixed
                 // indexes 508 to 511 are always inside the buffer.
