@@ -75,9 +75,13 @@ namespace WindowsFormsApplication1
                             if (IndexOfAPasteTrack == -1)
                             {
                                 // With no usable selected track, the paste starts at the track of
-                                // LastSelectedDevice. If that track is not in the list, the index
-                                // stays -1.
+                                // LastSelectedDevice. If that track is not in the list, it starts at
+                                // the track of aToThisDevice.
                                 IndexOfAPasteTrack = UnSelectedEventsTrackList.IndexOf(ReturnEventTrackLinkedToADevice(LastSelectedDevice));
+                            }
+                            if (IndexOfAPasteTrack == -1)
+                            {
+                                IndexOfAPasteTrack = UnSelectedEventsTrackList.IndexOf(ReturnEventTrackLinkedToADevice(aToThisDevice));
                             }
                             SelectedEventsTrackList.Clear();
 
