@@ -680,7 +680,7 @@ namespace WindowsFormsApplication1 {
 
                                 #region Serial device Ctrl
 
-                                NewSerialTrack(MyProject);
+                                NewSerialTrack(aProject);
 
                                 // The serial track exists only in 1.05 files. Older files get an
                                 // empty serial track and read nothing more.

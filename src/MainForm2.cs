@@ -943,10 +943,10 @@ namespace WindowsFormsApplication1
             if (aProject != null)
             {
                 //free old
-                FreeOutputContactsTrack(MyProject);
+                FreeOutputContactsTrack(aProject);
 
                 //create and set default values to new classes object
-                CreateNewOutputContactsDeviceObject(MyProject, 0);
+                CreateNewOutputContactsDeviceObject(aProject, 0);
 
                 //create UI for new device only if current project
                 if (aProject == MyProject)
@@ -970,10 +970,10 @@ namespace WindowsFormsApplication1
             if (aProject != null)
             {
                 //free old
-                FreeSerialTrack(MyProject);
+                FreeSerialTrack(aProject);
 
                 //create and set default values to new classes object
-                CreateNewSerialDeviceObject(MyProject, 0);
+                CreateNewSerialDeviceObject(aProject, 0);
 
                 //create UI for new device only if current project
                 if (aProject == MyProject)
