@@ -136,7 +136,7 @@ namespace ShowControlEditor.Tests
             Save(form, path);
             Assert.Single(TestUtil.Get<IList>(form, "UndoRedoList"));
 
-            // A dimmer and an RGB event with a linear progression: the file opens again (issue 8 slip 1).
+            // A dimmer and an RGB event with a linear progression: the file opens again.
             TestUtil.AnswerFileDialog(TestUtil.Get<FileDialog>(form, "openFileDialog1"), path);
             TestUtil.Call(form, "openToolStripMenuItem1_Click", null, EventArgs.Empty);
             Assert.NotSame(saved, TestUtil.Project(form));
@@ -178,7 +178,7 @@ namespace ShowControlEditor.Tests
             Fill(form);
             string tracks = Tracks(Dump(TestUtil.Project(form)));
             Save(form, path);
-            // The last event is the serial one at step 60: the whole file is read (issue 8 slip 2).
+            // The last event is the serial one at step 60: the whole file is read.
             Assert.Equal(61, TestUtil.Call(form, "EvaluateProjetSize", path));
 
             // The media is gone and the file keeps no media length: the duration offered is the project's size.
@@ -280,7 +280,7 @@ namespace ShowControlEditor.Tests
             TestUtil.PatchTracks(form, "Dim:0:1", "Rgb:1:10");
             Save(form, path);
             TestUtil.Call(form, "AskToSaveProject");
-            // Reducing the tracks is a view change only (issue 8 slip 5), and asking leaves them reduced.
+            // Reducing the tracks is a view change only, and asking leaves them reduced.
             TestUtil.Call(form, "reduceAllTracksToolStripMenuItem_Click", null, EventArgs.Empty);
             TestUtil.Call(form, "AskToSaveProject");
             Assert.All(TestUtil.Project(form).DMXDevicesList, d => Assert.True(d.Minimize));
