@@ -84,32 +84,24 @@ namespace WindowsFormsApplication1
 		{
 			fProgressStep = 0;
 			
-			FileStream WavFileStream = null;
-			
 			try
 			{
-				WavFileStream = File.Create(fFileName);
-				
-				WavFileStream.Write(fWavHeader, 0, fWavHeader.Length);
-				
-				// Starts at 1 so exactly fTotalStepWavData blocks are written, matching the sizes
-				// already stored in the header.
-				for(int Index=1; Index<=fTotalStepWavData; Index++)
+				using(FileStream WavFileStream = File.Create(fFileName))
 				{
-					WavFileStream.Write(fStepBlocWavData, 0, fStepBlocWavData.Length);
+					WavFileStream.Write(fWavHeader, 0, fWavHeader.Length);
 					
-					fProgressStep ++;
+					// Starts at 1 so exactly fTotalStepWavData blocks are written, matching the sizes
+					// already stored in the header.
+					for(int Index=1; Index<=fTotalStepWavData; Index++)
+					{
+						WavFileStream.Write(fStepBlocWavData, 0, fStepBlocWavData.Length);
+						
+						fProgressStep ++;
+					}
 				}
 			}
 			catch(Exception)
 			{
-			}
-			finally
-			{
-				if(WavFileStream != null)
-				{
-					WavFileStream.Close();
-				}
 			}
 		}
 		
