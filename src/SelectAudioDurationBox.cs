@@ -434,14 +434,16 @@ namespace WindowsFormsApplication1
 
         private void ShowDuration()
         {
-            // Only the Hours part is shown, so any days in fDuration are not displayed.
+            // Only the Hours part is shown, so any days in fDuration are not displayed. The
+            // duration is rounded down to whole steps first, as the step box counts them, so the
+            // boxes show the value returned.
+            fDuration = new TimeSpan(0, 0, 0, 0, (int)(fDuration.TotalMilliseconds / StepDuration) * StepDuration);
             this.textBoxHours.Text = string.Format("{0:D1}", fDuration.Hours);
             this.textBoxMinutes.Text = string.Format("{0:D2}", fDuration.Minutes);
             this.textBoxSeconds.Text = string.Format("{0:D2}", fDuration.Seconds);
             this.textBoxMilliseconds.Text = string.Format("{0:D3}", fDuration.Milliseconds);
-            // The step count is truncated, and writing this box fires textBoxStep_TextChanged,
-            // which sets fDuration to steps × StepDuration. With StepDuration 40, 1010 ms shows 25
-            // steps and fDuration becomes 1000 ms.
+            // Writing this box fires textBoxStep_TextChanged, which sets fDuration to steps ×
+            // StepDuration, the value already shown.
             this.textBoxSteps.Text = ((int)(fDuration.TotalMilliseconds / StepDuration)).ToString();
         }
 

@@ -71,6 +71,19 @@ namespace ShowControlEditor.Tests
             PlaybackVLC player = TestUtil.Get<PlaybackVLC>(form, "MainPlaybackVLC");
             Assert.Equal(2.52, player.Duration_B, 2);
             Assert.Equal("00:00:02,520", TestUtil.Item<Label>(form, "labelPlayerDuration").Text);
+
+            // Changing the media opens on the 2520 ms: the boxes show the 50 whole steps that it returns.
+            string milliseconds = null;
+            TimeSpan returned = TimeSpan.Zero;
+            TestUtil.OnDialog("SelectAudioDurationBox", f =>
+            {
+                milliseconds = TestUtil.Get<TextBox>(f, "textBoxMilliseconds").Text;
+                returned = ((SelectAudioDurationBox)f).Duration;
+                f.Close();
+            });
+            TestUtil.Call(form, "ChangeAudioFileOrDurationOfTheProject");
+            Assert.Equal("500", milliseconds);
+            Assert.Equal(TimeSpan.FromMilliseconds(2500), returned);
             TestUtil.Close(form);
         }
 
